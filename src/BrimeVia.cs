@@ -577,4 +577,59 @@ public partial class BrimeVia : PluginFormBase
             SyncTargetTypeFromText(textBox, Part9IndexCombo);
         }
     }
+
+    private void EditFileNameMask(RichTextBox maskBox, Label prefixLabel, Label suffixLabel)
+    {
+        FileNameForm FilNamF = new FileNameForm(this);
+
+        FilNamF.FileNameMaskPartsString = prefixLabel.Text + suffixLabel.Text;
+
+        DialogResult dResult = FilNamF.ShowDialog(TeklaStructures.MainWindow);
+
+        if (dResult == DialogResult.OK)
+        {
+            maskBox.Select();
+            maskBox.Text = FilNamF.ExportFileNameMask;
+            prefixLabel.Select();
+
+            int i_nX = FilNamF.FileNameMaskPartsString.ToString().Length / 2;
+
+            prefixLabel.Text = FilNamF.FileNameMaskPartsString.Substring(0, i_nX);
+            SetAttributeValue(prefixLabel, FilNamF.FileNameMaskPartsString.Substring(0, i_nX));
+            suffixLabel.Text = FilNamF.FileNameMaskPartsString.Substring(i_nX);
+            SetAttributeValue(suffixLabel, FilNamF.FileNameMaskPartsString.Substring(i_nX));
+        }
+
+        FilNamF.Close();
+
+        FilNamF.Dispose();
+    }
+
+    void EditBaseFileNameMask(object sender, EventArgs e) { EditFileNameMask(BaseMaskTextBox, BasePrefixLabel, BaseSuffixLabel); }
+
+    void EditPart1FileNameMask(object sender, EventArgs e) { EditFileNameMask(Part1MaskTextBox, Part1PrefixLabel, Part1SuffixLabel); }
+
+    void EditPart2FileNameMask(object sender, EventArgs e) { EditFileNameMask(Part2MaskTextBox, Part2PrefixLabel, Part2SuffixLabel); }
+
+    void EditPart3FileNameMask(object sender, EventArgs e) { EditFileNameMask(Part3MaskTextBox, Part3PrefixLabel, Part3SuffixLabel); }
+
+    void EditPart4FileNameMask(object sender, EventArgs e) { EditFileNameMask(Part4MaskTextBox, Part4PrefixLabel, Part4SuffixLabel); }
+
+    void EditPart9FileNameMask(object sender, EventArgs e) { EditFileNameMask(Part9MaskTextBox, Part9PrefixLabel, Part9SuffixLabel); }
+
+    private void okButton_Click(object sender, EventArgs e)
+    {
+        Apply();
+        Close();
+    }
+
+    private void applyButton_Click(object sender, EventArgs e)
+    {
+        Apply();
+    }
+
+    private void cancelButton_Click(object sender, EventArgs e)
+    {
+        Close();
+    }
 }
