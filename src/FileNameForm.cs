@@ -56,7 +56,7 @@ public class FileNameForm : ApplicationFormBase
     /// <summary>
     /// The serialised form is "tag,prefix;" per strip item, with the final ";" trimmed, and "null"
     /// when an item has no textbox. Two items of which only the first is prefixed, with prefix "A",
-    /// give "lg_numb,A;ls_numb,null".
+    /// give "partTemplate,A;SPECIAL_INPUT_1,null".
     /// </summary>
     public string FileNameMaskPartsString
     {
@@ -105,15 +105,15 @@ public class FileNameForm : ApplicationFormBase
                     {
                         _context = this.flpMask0.Controls;
                     }
-                    else if (_maskPartData[0].ToUpper().Contains("LS_LENGTH"))
+                    else if (_maskPartData[0].StartsWith("projekt", StringComparison.Ordinal))
                     {
                         _context = this.flpMask1.Controls;
                     }
-                    else if (_maskPartData[0].ToUpper().Contains("LS_WIDTH"))
+                    else if (_maskPartData[0].StartsWith("assembly", StringComparison.Ordinal))
                     {
                         _context = this.flpMask2.Controls;
                     }
-                    else if (_maskPartData[0].ToUpper().Contains("LS_RADIUS"))
+                    else if (_maskPartData[0].StartsWith("part", StringComparison.Ordinal))
                     {
                         _context = this.flpMask3.Controls;
                     }
@@ -219,7 +219,7 @@ public class FileNameForm : ApplicationFormBase
     #region Private methods
 
     /// <summary>
-    /// Joins every segment after the tag with "_": ["lg_numb","A","B"] gives "A_B", and a list
+    /// Joins every segment after the tag with "_": ["partTemplate","A","B"] gives "A_B", and a list
     /// holding only the tag gives an empty string.
     /// </summary>
     private string GetPrefixFromString(List<string> _dataSegments)
@@ -330,16 +330,16 @@ public class FileNameForm : ApplicationFormBase
         TextInfo _textInfo = CultureInfo.CurrentCulture.TextInfo;
 
         // Prefixed keys may add "[prefix]" after the title-cased label, with "_" removed from it:
-        // a "lg_numb" label with prefix "X" becomes "LgNumb[X]". Keys not listed return an empty
+        // a "partTemplate" label with prefix "X" becomes "Parttemplate[X]". Keys not listed return an empty
         // string.
         switch (_maskButton.Tag.ToString())
         {
-            case "lg_numb":
-            case "unq_numb":
-            case "сut":
-            case "chmfl":
-            case "chmfr":
-            case "part_numb":
+            case "partTemplate":
+            case "partUDA":
+            case "assemblyTemplate":
+            case "assemblyUDA":
+            case "projektUDA":
+            case "USER_INPUT":
                 _result = _textInfo.ToTitleCase(_maskButton.Text)
                     .Replace("_", string.Empty);
                 if (!string.IsNullOrEmpty(_componentText))
@@ -347,38 +347,38 @@ public class FileNameForm : ApplicationFormBase
                     _result = string.Format("{0}[{1}]", _result, _componentText);
                 }
                 break;
-            case "ls_numb":
-            case "part_floor":
-            case "part_no":
-            case "part_prefix":
-            case "list_numb":
-            case "part_massa":
-            case "ls_length":
-            case "ls_length_2":
-            case "ls_length_3":
-            case "ls_length_4":
-            case "ls_length_5":
-            case "ls_length_6":
-            case "ls_length_7":
-            case "ls_length_8":
-            case "ls_length_9":
-            case "ls_length_10":
-            case "ls_width":
-            case "ls_width_2":
-            case "ls_width_3":
-            case "ls_width_4":
-            case "ls_width_5":
-            case "ls_radius":
-            case "ls_radius_2":
-            case "ls_radius_3":
-            case "ls_radius_4":
-            case "ls_radius_5":
-            case "ls_radius_6":
-            case "ls_radius_7":
-            case "ls_radius_8":
-            case "part_extra_1":
-            case "part_extra_2":
-            case "part_extra_3":
+            case "SPECIAL_INPUT_1":
+            case "SPECIAL_INPUT_2":
+            case "SPECIAL_INPUT_3":
+            case "SPECIAL_INPUT_4":
+            case "SPECIAL_INPUT_5":
+            case "SPECIAL_INPUT_6":
+            case "projektName":
+            case "projektNumber":
+            case "projektBuilder":
+            case "projektObject":
+            case "projektAddress":
+            case "projektDesigner":
+            case "projektStartdate":
+            case "projektEnddate":
+            case "projektInfo1":
+            case "projektInfo2":
+            case "assemblyName":
+            case "assemblyType":
+            case "assemblyPrefix":
+            case "assemblyStartNumber":
+            case "assemblyPositionNumber":
+            case "partName":
+            case "partProfile":
+            case "partMaterial":
+            case "partPrefix":
+            case "partStartNumber":
+            case "partPositionNumber":
+            case "partClass":
+            case "partFinish":
+            case "TOP_FOUNDATION_PILE_IN_CONCRETE":
+            case "DOWEL_LENGTH":
+            case "PILE_TOP_LENGTH_IN_CONCRETE":
                 _result = _textInfo.ToTitleCase(_maskButton.Text)
                     .Replace("_", string.Empty);
                 break;
@@ -922,10 +922,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn0_1.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn0_1.Location = new Point(0, 0);
-        this.btn0_1.Name = "ls_numb";
+        this.btn0_1.Name = "SPECIAL_INPUT_1";
         this.btn0_1.Size = new Size(58, 23);
         this.btn0_1.TabIndex = 2;
-        this.btn0_1.Text = "ls_numb";
+        this.btn0_1.Text = "SPECIAL_INPUT_1";
         this.btn0_1.UseVisualStyleBackColor = true;
         this.btn0_1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -937,7 +937,7 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn0_2.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn0_2.Location = new Point(0, 0);
-        this.btn0_2.Name = "part_floor";
+        this.btn0_2.Name = "SPECIAL_INPUT_2";
         this.btn0_2.Size = new Size(58, 23);
         this.btn0_2.TabIndex = 1;
         this.btn0_2.Text = "_";
@@ -952,10 +952,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn0_3.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn0_3.Location = new Point(0, 0);
-        this.btn0_3.Name = "part_no";
+        this.btn0_3.Name = "SPECIAL_INPUT_3";
         this.btn0_3.Size = new Size(58, 23);
         this.btn0_3.TabIndex = 5;
-        this.btn0_3.Text = "part_no";
+        this.btn0_3.Text = "SPECIAL_INPUT_3";
         this.btn0_3.UseVisualStyleBackColor = true;
         this.btn0_3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -967,7 +967,7 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn0_4.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn0_4.Location = new Point(0, 0);
-        this.btn0_4.Name = "part_prefix";
+        this.btn0_4.Name = "SPECIAL_INPUT_4";
         this.btn0_4.Size = new Size(58, 23);
         this.btn0_4.TabIndex = 5;
         this.btn0_4.Text = "_";
@@ -982,10 +982,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn0_5.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn0_5.Location = new Point(0, 0);
-        this.btn0_5.Name = "list_numb";
+        this.btn0_5.Name = "SPECIAL_INPUT_5";
         this.btn0_5.Size = new Size(58, 23);
         this.btn0_5.TabIndex = 5;
-        this.btn0_5.Text = "list_numb";
+        this.btn0_5.Text = "SPECIAL_INPUT_5";
         this.btn0_5.UseVisualStyleBackColor = true;
         this.btn0_5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -997,10 +997,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn0_6.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn0_6.Location = new Point(0, 0);
-        this.btn0_6.Name = "part_massa";
+        this.btn0_6.Name = "SPECIAL_INPUT_6";
         this.btn0_6.Size = new Size(58, 23);
         this.btn0_6.TabIndex = 5;
-        this.btn0_6.Text = "part_massa";
+        this.btn0_6.Text = "SPECIAL_INPUT_6";
         this.btn0_6.UseVisualStyleBackColor = true;
         this.btn0_6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1049,10 +1049,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_1.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_1.Location = new Point(0, 0);
-        this.btn1_1.Name = "ls_length";
+        this.btn1_1.Name = "projektName";
         this.btn1_1.Size = new Size(105, 23);
         this.btn1_1.TabIndex = 2;
-        this.btn1_1.Text = "ls_length";
+        this.btn1_1.Text = "projektName";
         this.btn1_1.UseVisualStyleBackColor = true;
         this.btn1_1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1064,10 +1064,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_2.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_2.Location = new Point(0, 0);
-        this.btn1_2.Name = "ls_length_2";
+        this.btn1_2.Name = "projektNumber";
         this.btn1_2.Size = new Size(105, 23);
         this.btn1_2.TabIndex = 2;
-        this.btn1_2.Text = "ls_length_2";
+        this.btn1_2.Text = "projektNumber";
         this.btn1_2.UseVisualStyleBackColor = true;
         this.btn1_2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1079,10 +1079,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_3.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_3.Location = new Point(0, 0);
-        this.btn1_3.Name = "ls_length_3";
+        this.btn1_3.Name = "projektBuilder";
         this.btn1_3.Size = new Size(105, 23);
         this.btn1_3.TabIndex = 2;
-        this.btn1_3.Text = "ls_length_3";
+        this.btn1_3.Text = "projektBuilder";
         this.btn1_3.UseVisualStyleBackColor = true;
         this.btn1_3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1094,10 +1094,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_4.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_4.Location = new Point(0, 0);
-        this.btn1_4.Name = "ls_length_4";
+        this.btn1_4.Name = "projektObject";
         this.btn1_4.Size = new Size(105, 23);
         this.btn1_4.TabIndex = 2;
-        this.btn1_4.Text = "ls_length_4";
+        this.btn1_4.Text = "projektObject";
         this.btn1_4.UseVisualStyleBackColor = true;
         this.btn1_4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1109,10 +1109,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_5.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_5.Location = new Point(0, 0);
-        this.btn1_5.Name = "ls_length_5";
+        this.btn1_5.Name = "projektAddress";
         this.btn1_5.Size = new Size(105, 23);
         this.btn1_5.TabIndex = 2;
-        this.btn1_5.Text = "ls_length_5";
+        this.btn1_5.Text = "projektAddress";
         this.btn1_5.UseVisualStyleBackColor = true;
         this.btn1_5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1124,10 +1124,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_6.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_6.Location = new Point(0, 0);
-        this.btn1_6.Name = "ls_length_6";
+        this.btn1_6.Name = "projektDesigner";
         this.btn1_6.Size = new Size(105, 23);
         this.btn1_6.TabIndex = 2;
-        this.btn1_6.Text = "ls_length_6";
+        this.btn1_6.Text = "projektDesigner";
         this.btn1_6.UseVisualStyleBackColor = true;
         this.btn1_6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1139,10 +1139,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_7.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_7.Location = new Point(0, 0);
-        this.btn1_7.Name = "ls_length_7";
+        this.btn1_7.Name = "projektStartdate";
         this.btn1_7.Size = new Size(105, 23);
         this.btn1_7.TabIndex = 2;
-        this.btn1_7.Text = "ls_length_7";
+        this.btn1_7.Text = "projektStartdate";
         this.btn1_7.UseVisualStyleBackColor = true;
         this.btn1_7.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1154,10 +1154,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_8.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_8.Location = new Point(0, 0);
-        this.btn1_8.Name = "ls_length_8";
+        this.btn1_8.Name = "projektEnddate";
         this.btn1_8.Size = new Size(105, 23);
         this.btn1_8.TabIndex = 2;
-        this.btn1_8.Text = "ls_length_8";
+        this.btn1_8.Text = "projektEnddate";
         this.btn1_8.UseVisualStyleBackColor = true;
         this.btn1_8.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1169,10 +1169,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_9.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_9.Location = new Point(0, 0);
-        this.btn1_9.Name = "ls_length_9";
+        this.btn1_9.Name = "projektInfo1";
         this.btn1_9.Size = new Size(105, 23);
         this.btn1_9.TabIndex = 2;
-        this.btn1_9.Text = "ls_length_9";
+        this.btn1_9.Text = "projektInfo1";
         this.btn1_9.UseVisualStyleBackColor = true;
         this.btn1_9.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1184,10 +1184,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_10.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_10.Location = new Point(0, 0);
-        this.btn1_10.Name = "ls_length_10";
+        this.btn1_10.Name = "projektInfo2";
         this.btn1_10.Size = new Size(105, 23);
         this.btn1_10.TabIndex = 2;
-        this.btn1_10.Text = "ls_length_10";
+        this.btn1_10.Text = "projektInfo2";
         this.btn1_10.UseVisualStyleBackColor = true;
         this.btn1_10.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1199,10 +1199,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn1_11.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn1_11.Location = new Point(0, 0);
-        this.btn1_11.Name = "chmfr";
+        this.btn1_11.Name = "projektUDA";
         this.btn1_11.Size = new Size(105, 23);
         this.btn1_11.TabIndex = 2;
-        this.btn1_11.Text = "chmfr";
+        this.btn1_11.Text = "projektUDA";
         this.btn1_11.UseVisualStyleBackColor = true;
         this.btn1_11.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1239,10 +1239,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn2_1.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn2_1.Location = new Point(0, 0);
-        this.btn2_1.Name = "ls_width";
+        this.btn2_1.Name = "assemblyName";
         this.btn2_1.Size = new Size(105, 23);
         this.btn2_1.TabIndex = 2;
-        this.btn2_1.Text = "ls_width";
+        this.btn2_1.Text = "assemblyName";
         this.btn2_1.UseVisualStyleBackColor = true;
         this.btn2_1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1254,10 +1254,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn2_2.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn2_2.Location = new Point(0, 0);
-        this.btn2_2.Name = "ls_width_2";
+        this.btn2_2.Name = "assemblyType";
         this.btn2_2.Size = new Size(105, 23);
         this.btn2_2.TabIndex = 2;
-        this.btn2_2.Text = "ls_width_2";
+        this.btn2_2.Text = "assemblyType";
         this.btn2_2.UseVisualStyleBackColor = true;
         this.btn2_2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1269,10 +1269,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn2_3.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn2_3.Location = new Point(0, 0);
-        this.btn2_3.Name = "ls_width_3";
+        this.btn2_3.Name = "assemblyPrefix";
         this.btn2_3.Size = new Size(105, 39);
         this.btn2_3.TabIndex = 2;
-        this.btn2_3.Text = "ls_width_3";
+        this.btn2_3.Text = "assemblyPrefix";
         this.btn2_3.UseVisualStyleBackColor = true;
         this.btn2_3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1284,10 +1284,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn2_4.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn2_4.Location = new Point(0, 0);
-        this.btn2_4.Name = "ls_width_4";
+        this.btn2_4.Name = "assemblyStartNumber";
         this.btn2_4.Size = new Size(105, 39);
         this.btn2_4.TabIndex = 2;
-        this.btn2_4.Text = "ls_width_4";
+        this.btn2_4.Text = "assemblyStartNumber";
         this.btn2_4.UseVisualStyleBackColor = true;
         this.btn2_4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1299,10 +1299,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn2_5.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn2_5.Location = new Point(0, 0);
-        this.btn2_5.Name = "ls_width_5";
+        this.btn2_5.Name = "assemblyPositionNumber";
         this.btn2_5.Size = new Size(105, 23);
         this.btn2_5.TabIndex = 2;
-        this.btn2_5.Text = "ls_width_5";
+        this.btn2_5.Text = "assemblyPositionNumber";
         this.btn2_5.UseVisualStyleBackColor = true;
         this.btn2_5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1314,10 +1314,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn2_6.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn2_6.Location = new Point(0, 0);
-        this.btn2_6.Name = "сut";
+        this.btn2_6.Name = "assemblyTemplate";
         this.btn2_6.Size = new Size(105, 23);
         this.btn2_6.TabIndex = 2;
-        this.btn2_6.Text = "сut";
+        this.btn2_6.Text = "assemblyTemplate";
         this.btn2_6.UseVisualStyleBackColor = true;
         this.btn2_6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1329,10 +1329,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn2_7.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn2_7.Location = new Point(0, 0);
-        this.btn2_7.Name = "chmfl";
+        this.btn2_7.Name = "assemblyUDA";
         this.btn2_7.Size = new Size(105, 23);
         this.btn2_7.TabIndex = 2;
-        this.btn2_7.Text = "chmfl";
+        this.btn2_7.Text = "assemblyUDA";
         this.btn2_7.UseVisualStyleBackColor = true;
         this.btn2_7.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1372,10 +1372,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_1.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_1.Location = new Point(0, 0);
-        this.btn3_1.Name = "ls_radius";
+        this.btn3_1.Name = "partName";
         this.btn3_1.Size = new Size(105, 23);
         this.btn3_1.TabIndex = 2;
-        this.btn3_1.Text = "ls_radius";
+        this.btn3_1.Text = "partName";
         this.btn3_1.UseVisualStyleBackColor = true;
         this.btn3_1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1387,10 +1387,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_2.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_2.Location = new Point(0, 0);
-        this.btn3_2.Name = "ls_radius_2";
+        this.btn3_2.Name = "partProfile";
         this.btn3_2.Size = new Size(105, 23);
         this.btn3_2.TabIndex = 2;
-        this.btn3_2.Text = "ls_radius_2";
+        this.btn3_2.Text = "partProfile";
         this.btn3_2.UseVisualStyleBackColor = true;
         this.btn3_2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1402,10 +1402,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_3.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_3.Location = new Point(0, 0);
-        this.btn3_3.Name = "ls_radius_3";
+        this.btn3_3.Name = "partMaterial";
         this.btn3_3.Size = new Size(105, 23);
         this.btn3_3.TabIndex = 2;
-        this.btn3_3.Text = "ls_radius_3";
+        this.btn3_3.Text = "partMaterial";
         this.btn3_3.UseVisualStyleBackColor = true;
         this.btn3_3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1417,10 +1417,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_4.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_4.Location = new Point(0, 0);
-        this.btn3_4.Name = "ls_radius_4";
+        this.btn3_4.Name = "partPrefix";
         this.btn3_4.Size = new Size(105, 23);
         this.btn3_4.TabIndex = 2;
-        this.btn3_4.Text = "ls_radius_4";
+        this.btn3_4.Text = "partPrefix";
         this.btn3_4.UseVisualStyleBackColor = true;
         this.btn3_4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1432,10 +1432,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_5.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_5.Location = new Point(0, 0);
-        this.btn3_5.Name = "ls_radius_5";
+        this.btn3_5.Name = "partStartNumber";
         this.btn3_5.Size = new Size(105, 23);
         this.btn3_5.TabIndex = 2;
-        this.btn3_5.Text = "ls_radius_5";
+        this.btn3_5.Text = "partStartNumber";
         this.btn3_5.UseVisualStyleBackColor = true;
         this.btn3_5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1447,10 +1447,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_6.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_6.Location = new Point(0, 0);
-        this.btn3_6.Name = "ls_radius_6";
+        this.btn3_6.Name = "partPositionNumber";
         this.btn3_6.Size = new Size(105, 39);
         this.btn3_6.TabIndex = 2;
-        this.btn3_6.Text = "ls_radius_6";
+        this.btn3_6.Text = "partPositionNumber";
         this.btn3_6.UseVisualStyleBackColor = true;
         this.btn3_6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1462,10 +1462,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_7.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_7.Location = new Point(0, 0);
-        this.btn3_7.Name = "ls_radius_7";
+        this.btn3_7.Name = "partClass";
         this.btn3_7.Size = new Size(105, 23);
         this.btn3_7.TabIndex = 2;
-        this.btn3_7.Text = "ls_radius_7";
+        this.btn3_7.Text = "partClass";
         this.btn3_7.UseVisualStyleBackColor = true;
         this.btn3_7.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1477,10 +1477,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_8.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_8.Location = new Point(0, 0);
-        this.btn3_8.Name = "ls_radius_8";
+        this.btn3_8.Name = "partFinish";
         this.btn3_8.Size = new Size(105, 23);
         this.btn3_8.TabIndex = 2;
-        this.btn3_8.Text = "ls_radius_8";
+        this.btn3_8.Text = "partFinish";
         this.btn3_8.UseVisualStyleBackColor = true;
         this.btn3_8.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1492,10 +1492,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_9.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_9.Location = new Point(0, 0);
-        this.btn3_9.Name = "lg_numb";
+        this.btn3_9.Name = "partTemplate";
         this.btn3_9.Size = new Size(105, 23);
         this.btn3_9.TabIndex = 2;
-        this.btn3_9.Text = "lg_numb";
+        this.btn3_9.Text = "partTemplate";
         this.btn3_9.UseVisualStyleBackColor = true;
         this.btn3_9.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1507,10 +1507,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn3_10.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn3_10.Location = new Point(0, 0);
-        this.btn3_10.Name = "unq_numb";
+        this.btn3_10.Name = "partUDA";
         this.btn3_10.Size = new Size(105, 23);
         this.btn3_10.TabIndex = 2;
-        this.btn3_10.Text = "unq_numb";
+        this.btn3_10.Text = "partUDA";
         this.btn3_10.UseVisualStyleBackColor = true;
         this.btn3_10.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1544,10 +1544,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn4_1.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn4_1.Location = new Point(0, 0);
-        this.btn4_1.Name = "part_numb";
+        this.btn4_1.Name = "USER_INPUT";
         this.btn4_1.Size = new Size(105, 23);
         this.btn4_1.TabIndex = 2;
-        this.btn4_1.Text = "part_numb";
+        this.btn4_1.Text = "USER_INPUT";
         this.btn4_1.UseVisualStyleBackColor = true;
         this.btn4_1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1559,10 +1559,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn4_2.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn4_2.Location = new Point(0, 0);
-        this.btn4_2.Name = "part_extra_1";
+        this.btn4_2.Name = "TOP_FOUNDATION_PILE_IN_CONCRETE";
         this.btn4_2.Size = new Size(105, 39);
         this.btn4_2.TabIndex = 2;
-        this.btn4_2.Text = "part_extra_1";
+        this.btn4_2.Text = "TOP_FOUNDATION_PILE_IN_CONCRETE";
         this.btn4_2.UseVisualStyleBackColor = true;
         this.btn4_2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1574,10 +1574,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn4_3.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn4_3.Location = new Point(0, 0);
-        this.btn4_3.Name = "part_extra_2";
+        this.btn4_3.Name = "DOWEL_LENGTH";
         this.btn4_3.Size = new Size(105, 23);
         this.btn4_3.TabIndex = 2;
-        this.btn4_3.Text = "part_extra_2";
+        this.btn4_3.Text = "DOWEL_LENGTH";
         this.btn4_3.UseVisualStyleBackColor = true;
         this.btn4_3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1589,10 +1589,10 @@ public class FileNameForm : ApplicationFormBase
 
         this.btn4_4.Dock = System.Windows.Forms.DockStyle.Top;
         this.btn4_4.Location = new Point(0, 0);
-        this.btn4_4.Name = "part_extra_3";
+        this.btn4_4.Name = "PILE_TOP_LENGTH_IN_CONCRETE";
         this.btn4_4.Size = new Size(105, 39);
         this.btn4_4.TabIndex = 2;
-        this.btn4_4.Text = "part_extra_3";
+        this.btn4_4.Text = "PILE_TOP_LENGTH_IN_CONCRETE";
         this.btn4_4.UseVisualStyleBackColor = true;
         this.btn4_4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button_Clicked);
 
@@ -1717,10 +1717,10 @@ public class FileNameForm : ApplicationFormBase
     CSLocalization localize;
 
     private readonly string[] _prefixedKeys =
-        new string[] { "lg_numb", "unq_numb", "сut", "chmfl", "chmfr", "part_numb" };
+        new string[] { "partTemplate", "partUDA", "assemblyTemplate", "assemblyUDA", "projektUDA", "USER_INPUT" };
     private readonly string[] _commonKeys =
-        new string[] { "ls_numb", "part_floor", "part_no",
-            "part_prefix", "list_numb", "part_massa" };
+        new string[] { "SPECIAL_INPUT_1", "SPECIAL_INPUT_2", "SPECIAL_INPUT_3",
+            "SPECIAL_INPUT_4", "SPECIAL_INPUT_5", "SPECIAL_INPUT_6" };
     private FileNameForm.CloseDialog m_CloseDialogDelegate;
 
     private System.ComponentModel.IContainer components = null;
