@@ -10,7 +10,8 @@ public partial class BrimeVia : PluginFormBase
 
     private void InitializeComponent()
     {
-        this.structuresExtender = new Tekla.Structures.Dialog.UIControls.StructuresExtender();
+        this.components = new System.ComponentModel.Container();
+        this.structuresExtender = new Tekla.Structures.Dialog.UIControls.StructuresExtender(this.components);
         this.BaseSelector = new System.Windows.Forms.ComboBox();
         this.BasePrimaryCombo = new System.Windows.Forms.ComboBox();
         this.BaseSecondaryComboA = new System.Windows.Forms.ComboBox();

@@ -25,11 +25,7 @@ namespace Tekla.Structures.Dialog
             CheckBox checkBox = control as CheckBox;
             if (comboBox != null)
             {
-                int index = Convert.ToInt32(value, CultureInfo.InvariantCulture);
-                if (index >= -1 && index < comboBox.Items.Count)
-                {
-                    comboBox.SelectedIndex = index;
-                }
+                comboBox.SelectedIndex = Convert.ToInt32(value, CultureInfo.InvariantCulture);
             }
             else if (checkBox != null)
             {
@@ -142,7 +138,6 @@ namespace Tekla.Structures.Dialog
 namespace Tekla.Structures.Dialog.UIControls
 {
     /// <summary>Gives controls their attribute names (kept in a static table so dialogs can find them).</summary>
-    [ProvideProperty("AttributeName", typeof(Control))]
     public class StructuresExtender : System.ComponentModel.Component, IExtenderProvider
     {
         private static readonly ConditionalWeakTable<Control, string> names = new ConditionalWeakTable<Control, string>();
@@ -172,11 +167,6 @@ namespace Tekla.Structures.Dialog.UIControls
                     names.Add(control, name);
                 }
             }
-        }
-
-        public string GetAttributeName(Control control)
-        {
-            return AttributeNameOf(control);
         }
 
         internal static string AttributeNameOf(Control control)

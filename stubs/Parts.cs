@@ -88,14 +88,9 @@ namespace Tekla.Structures.Model
 
     public class ContourPoint : Point
     {
-        public ContourPoint() { }
-
         public ContourPoint(Point point, Chamfer chamfer) : base(point)
         {
-            Chamfer = chamfer;
         }
-
-        public Chamfer Chamfer { get; set; }
     }
 
     /// <summary>
@@ -318,7 +313,7 @@ namespace Tekla.Structures.Model
             List<ContourPoint> copy = new List<ContourPoint>();
             foreach (ContourPoint p in contour)
             {
-                copy.Add(new ContourPoint(m.Transform(p), p.Chamfer));
+                copy.Add(new ContourPoint(m.Transform(p), null));
             }
             return copy;
         }
@@ -389,7 +384,7 @@ namespace Tekla.Structures.Model
 
         public void AddContourPoint(ContourPoint point)
         {
-            contour.Add(new ContourPoint(point, point.Chamfer));
+            contour.Add(new ContourPoint(point, null));
         }
 
         internal override ModelObject CopyWith(Matrix m)
@@ -432,7 +427,7 @@ namespace Tekla.Structures.Model
 
         public void AddContourPoint(ContourPoint point)
         {
-            contour.Add(new ContourPoint(point, point.Chamfer));
+            contour.Add(new ContourPoint(point, null));
         }
 
         internal override ModelObject CopyWith(Matrix m)
