@@ -590,6 +590,11 @@ public class FileNameForm : ApplicationFormBase
                             _screenPoint.X);
 
 
+                    // -1 means the end, as .NET reads it; Mono's SetChildIndex refuses -1.
+                    if (_pointedControlEtgIndex < 0)
+                    {
+                        _pointedControlEtgIndex = _pointerFLP.Controls.Count - 1;
+                    }
                     _pointerFLP.Controls.SetChildIndex(
                         _panelInTarget, _pointedControlEtgIndex);
 
@@ -634,6 +639,11 @@ public class FileNameForm : ApplicationFormBase
                 _pointedControl, _pointedControlEtgIndex, 
                 _panelRightEdgeInCarrierFlowLP, _screenPoint.X);
 
+            // -1 means the end, as .NET reads it; Mono's SetChildIndex refuses -1.
+            if (_pointedControlEtgIndex < 0)
+            {
+                _pointedControlEtgIndex = _pointerFLP.Controls.Count - 1;
+            }
             _pointerFLP.Controls.SetChildIndex(_sentControl, _pointedControlEtgIndex);
 
 
