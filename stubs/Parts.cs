@@ -440,16 +440,7 @@ namespace Tekla.Structures.Model
         /// <summary>Newell normal of the contour, turned to point up (+Z) unless the contour is vertical.</summary>
         internal Vector Normal()
         {
-            Vector n = new Vector();
-            for (int i = 0; i < contour.Count; i++)
-            {
-                Point a = contour[i];
-                Point b = contour[(i + 1) % contour.Count];
-                n.X += (a.Y - b.Y) * (a.Z + b.Z);
-                n.Y += (a.Z - b.Z) * (a.X + b.X);
-                n.Z += (a.X - b.X) * (a.Y + b.Y);
-            }
-            n = n.GetNormal();
+            Vector n = Solid.Normal(new List<Point>(contour));
             if (n.Z < -1e-9)
             {
                 n = n * -1.0;
@@ -561,12 +552,12 @@ namespace Tekla.Structures.Model
         }
     }
 
-    /// <summary>Cuts its father's solid: removes the side AxisX x AxisY points to.</summary>
-    public class CutPlane : ModelObject, IFathered
+    /// <summary>A plane that belongs to a father part (cut plane or fitting).</summary>
+    public abstract class PlaneObject : ModelObject, IFathered
     {
         private int fatherId;
 
-        public CutPlane()
+        protected PlaneObject()
         {
             Plane = new Plane();
         }
@@ -587,7 +578,7 @@ namespace Tekla.Structures.Model
 
         internal override ModelObject CopyWith(Matrix m)
         {
-            CutPlane copy = (CutPlane)CloneBase();
+            PlaneObject copy = (PlaneObject)CloneBase();
             copy.Plane = Plane.CopyWith(m);
             return copy;
         }
@@ -614,52 +605,14 @@ namespace Tekla.Structures.Model
         }
     }
 
-    /// <summary>A fitting of its father; only kept.</summary>
-    public class Fitting : ModelObject, IFathered
+    /// <summary>Cuts its father's solid: removes the side AxisX x AxisY points to.</summary>
+    public class CutPlane : PlaneObject
     {
-        private int fatherId;
+    }
 
-        public Fitting()
-        {
-            Plane = new Plane();
-        }
-
-        public Plane Plane { get; set; }
-
-        public ModelObject Father { get; set; }
-
-        int IFathered.FatherId
-        {
-            get { return fatherId; }
-        }
-
-        internal override ModelObject CopyWith(Matrix m)
-        {
-            Fitting copy = (Fitting)CloneBase();
-            copy.Plane = Plane.CopyWith(m);
-            return copy;
-        }
-
-        internal override bool CanStore()
-        {
-            return Father != null && ModelStore.Find(Father.Identifier) != null && Plane != null;
-        }
-
-        internal override void BeforeStore()
-        {
-            fatherId = Father.Identifier.ID;
-            Father = null;
-        }
-
-        internal override void AfterLoad()
-        {
-            Father = ModelStore.Load(fatherId);
-        }
-
-        internal override List<Point> BoundPoints()
-        {
-            return new List<Point> { Plane.Origin };
-        }
+    /// <summary>A fitting of its father; only kept.</summary>
+    public class Fitting : PlaneObject
+    {
     }
 
     public class PourBreak : ModelObject

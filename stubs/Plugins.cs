@@ -20,59 +20,35 @@ namespace Tekla.Structures
 
 namespace Tekla.Structures.Plugins
 {
+    // The host reads these from the plug-in's class; nothing here needs their values.
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class PluginAttribute : Attribute
     {
-        public PluginAttribute(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; private set; }
+        public PluginAttribute(string name) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class PluginUserInterfaceAttribute : Attribute
     {
-        public PluginUserInterfaceAttribute(string description)
-        {
-            Description = description;
-        }
-
-        public string Description { get; private set; }
+        public PluginUserInterfaceAttribute(string description) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class SecondaryTypeAttribute : Attribute
     {
-        public SecondaryTypeAttribute(ConnectionBase.SecondaryType type)
-        {
-            Type = type;
-        }
-
-        public ConnectionBase.SecondaryType Type { get; private set; }
+        public SecondaryTypeAttribute(ConnectionBase.SecondaryType type) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class PositionTypeAttribute : Attribute
     {
-        public PositionTypeAttribute(PositionTypeEnum type)
-        {
-            Type = type;
-        }
-
-        public PositionTypeEnum Type { get; private set; }
+        public PositionTypeAttribute(PositionTypeEnum type) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class AutoDirectionTypeAttribute : Attribute
     {
-        public AutoDirectionTypeAttribute(AutoDirectionTypeEnum type)
-        {
-            Type = type;
-        }
-
-        public AutoDirectionTypeEnum Type { get; private set; }
+        public AutoDirectionTypeAttribute(AutoDirectionTypeEnum type) { }
     }
 
     /// <summary>Binds a data field to the attribute name the dialog and the host use.</summary>

@@ -306,7 +306,7 @@ namespace Tekla.Structures.Model
         }
 
         // Newell's method: unit normal of a planar loop, pointing to the side it is counter-clockwise from.
-        private static Vector Normal(List<Point> loop)
+        internal static Vector Normal(List<Point> loop)
         {
             Vector n = new Vector();
             for (int i = 0; i < loop.Count; i++)
