@@ -29,6 +29,28 @@ namespace Tekla.Structures
             return ID;
         }
     }
+
+    /// <summary>Steps through a list: MoveNext, then Current (null outside the list).</summary>
+    public class ItemEnumerator<T> where T : class
+    {
+        private readonly List<T> items;
+        private int index = -1;
+
+        internal ItemEnumerator(List<T> items)
+        {
+            this.items = items;
+        }
+
+        public T Current
+        {
+            get { return index >= 0 && index < items.Count ? items[index] : null; }
+        }
+
+        public bool MoveNext()
+        {
+            return ++index < items.Count;
+        }
+    }
 }
 
 namespace Tekla.Structures.Model
@@ -234,25 +256,9 @@ namespace Tekla.Structures.Model
         }
     }
 
-    public class ModelObjectEnumerator
+    public class ModelObjectEnumerator : ItemEnumerator<ModelObject>
     {
-        private readonly List<ModelObject> items;
-        private int index = -1;
-
-        internal ModelObjectEnumerator(List<ModelObject> items)
-        {
-            this.items = items;
-        }
-
-        public ModelObject Current
-        {
-            get { return index >= 0 && index < items.Count ? items[index] : null; }
-        }
-
-        public bool MoveNext()
-        {
-            return ++index < items.Count;
-        }
+        internal ModelObjectEnumerator(List<ModelObject> items) : base(items) { }
     }
 
     /// <summary>

@@ -498,22 +498,48 @@ namespace Tekla.Structures.Model
         }
     }
 
-    /// <summary>A boolean cut of its father by a kept copy of the operative part (the cut itself is not made on the solid).</summary>
-    public class BooleanPart : ModelObject, IFathered
+    /// <summary>An object that belongs to a father part, kept by the father's id while stored.</summary>
+    public abstract class FatheredObject : ModelObject, IFathered
     {
-        private Part operative;
         private int fatherId;
 
         public ModelObject Father { get; set; }
 
-        public Part OperativePart
+        internal int FatherId
         {
-            get { return operative; }
+            get { return fatherId; }
         }
 
         int IFathered.FatherId
         {
             get { return fatherId; }
+        }
+
+        internal override bool CanStore()
+        {
+            return Father != null && ModelStore.Find(Father.Identifier) != null;
+        }
+
+        internal override void BeforeStore()
+        {
+            fatherId = Father.Identifier.ID;
+            Father = null;
+        }
+
+        internal override void AfterLoad()
+        {
+            Father = ModelStore.Load(fatherId);
+        }
+    }
+
+    /// <summary>A boolean cut of its father by a kept copy of the operative part (the cut itself is not made on the solid).</summary>
+    public class BooleanPart : FatheredObject
+    {
+        private Part operative;
+
+        public Part OperativePart
+        {
+            get { return operative; }
         }
 
         /// <summary>Keeps a copy of the part as it is now (the caller may delete the part).</summary>
@@ -532,18 +558,7 @@ namespace Tekla.Structures.Model
 
         internal override bool CanStore()
         {
-            return Father != null && ModelStore.Find(Father.Identifier) != null && operative != null;
-        }
-
-        internal override void BeforeStore()
-        {
-            fatherId = Father.Identifier.ID;
-            Father = null;
-        }
-
-        internal override void AfterLoad()
-        {
-            Father = ModelStore.Load(fatherId);
+            return base.CanStore() && operative != null;
         }
 
         internal override List<Point> BoundPoints()
@@ -553,28 +568,14 @@ namespace Tekla.Structures.Model
     }
 
     /// <summary>A plane that belongs to a father part (cut plane or fitting).</summary>
-    public abstract class PlaneObject : ModelObject, IFathered
+    public abstract class PlaneObject : FatheredObject
     {
-        private int fatherId;
-
         protected PlaneObject()
         {
             Plane = new Plane();
         }
 
         public Plane Plane { get; set; }
-
-        public ModelObject Father { get; set; }
-
-        internal int FatherId
-        {
-            get { return fatherId; }
-        }
-
-        int IFathered.FatherId
-        {
-            get { return fatherId; }
-        }
 
         internal override ModelObject CopyWith(Matrix m)
         {
@@ -585,18 +586,7 @@ namespace Tekla.Structures.Model
 
         internal override bool CanStore()
         {
-            return Father != null && ModelStore.Find(Father.Identifier) != null && Plane != null;
-        }
-
-        internal override void BeforeStore()
-        {
-            fatherId = Father.Identifier.ID;
-            Father = null;
-        }
-
-        internal override void AfterLoad()
-        {
-            Father = ModelStore.Load(fatherId);
+            return base.CanStore() && Plane != null;
         }
 
         internal override List<Point> BoundPoints()

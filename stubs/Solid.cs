@@ -354,70 +354,19 @@ namespace Tekla.Structures.Solid
         }
     }
 
-    public class FaceEnumerator
+    public class FaceEnumerator : ItemEnumerator<Face>
     {
-        private readonly List<Face> items;
-        private int index = -1;
-
-        internal FaceEnumerator(List<Face> items)
-        {
-            this.items = items;
-        }
-
-        public Face Current
-        {
-            get { return index >= 0 && index < items.Count ? items[index] : null; }
-        }
-
-        public bool MoveNext()
-        {
-            return ++index < items.Count;
-        }
+        internal FaceEnumerator(List<Face> items) : base(items) { }
     }
 
-    public class LoopEnumerator
+    public class LoopEnumerator : ItemEnumerator<Loop>
     {
-        private readonly List<Loop> items;
-        private int index = -1;
-
-        internal LoopEnumerator(List<Loop> items)
-        {
-            this.items = items;
-        }
-
-        public Loop Current
-        {
-            get { return index >= 0 && index < items.Count ? items[index] : null; }
-        }
-
-        public bool MoveNext()
-        {
-            return ++index < items.Count;
-        }
+        internal LoopEnumerator(List<Loop> items) : base(items) { }
     }
 
     /// <summary>Gives copies of the vertices, so callers cannot change the solid.</summary>
-    public class VertexEnumerator
+    public class VertexEnumerator : ItemEnumerator<Point>
     {
-        private readonly List<Point> items;
-        private int index = -1;
-        private Point current;
-
-        internal VertexEnumerator(List<Point> items)
-        {
-            this.items = items;
-        }
-
-        public Point Current
-        {
-            get { return current; }
-        }
-
-        public bool MoveNext()
-        {
-            index++;
-            current = index < items.Count ? new Point(items[index]) : null;
-            return current != null;
-        }
+        internal VertexEnumerator(List<Point> items) : base(items.ConvertAll(p => new Point(p))) { }
     }
 }
