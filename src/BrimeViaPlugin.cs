@@ -58,13 +58,13 @@ public class BrimeViaPlugin : ConnectionBase
     }
 
     /// <summary>
-    /// Returns true even when an exception was swallowed. A failed placement therefore shows no
-    /// error to the host.
+    /// Returns false when the licence refuses or an exception stops the placement. After an
+    /// exception the work plane that Run started in is restored.
     /// </summary>
     public override bool Run()
     {
         this.localization = new CSLocalization("BrimeVia");
-        Tekla.Structures.Model.TransformationPlane currentTransformationPlane;
+        Tekla.Structures.Model.TransformationPlane currentTransformationPlane = null;
         try
         {
             this.GetConnectionAttributes();
@@ -175,15 +175,14 @@ public class BrimeViaPlugin : ConnectionBase
                     }
                     if (this.data.createCircular == 1)
                     {
+                        // Returns to the unrotated plane first. Without this, the circular piles
+                        // would keep the rectangular rotation, or stack their own on top of it.
+                        if (flag)
+                        {
+                            this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(currentTransformationPlane2);
+                        }
                         if (Compare.NZ(this.data.circularRotation))
                         {
-                            // Returns to the unrotated plane before applying the circular
-                            // rotation. Without this, the circular rotation would stack on top of
-                            // the rectangular one.
-                            if (flag)
-                            {
-                                this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(currentTransformationPlane2);
-                            }
                             BrimeViaPlugin.SetRotatedWorkPlane(this.data.circularRotation, this.model);
                         }
                         this.GetCircularPoints(ref list);
@@ -216,6 +215,11 @@ public class BrimeViaPlugin : ConnectionBase
         }
         catch (Exception)
         {
+            if (currentTransformationPlane != null)
+            {
+                this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(currentTransformationPlane);
+            }
+            return false;
         }
         return true;
     }
@@ -450,8 +454,9 @@ public class BrimeViaPlugin : ConnectionBase
     }
 
     /// <summary>
-    /// Builds a plane rotated about Z by the given degrees. AxisY is the sum of the rotated X and a
-    /// perpendicular. It is not unit length, but it lies in the same XY plane.
+    /// Builds a plane rotated about the current local Z axis by the given degrees. AxisY is the sum
+    /// of the rotated X and a perpendicular. It is not unit length, but it lies in the same XY
+    /// plane. A transformation plane is given in global coordinates, so the axes are taken there.
     /// </summary>
     private static void SetRotatedWorkPlane(double angle, Tekla.Structures.Model.Model model)
     {
@@ -466,7 +471,9 @@ public class BrimeViaPlugin : ConnectionBase
             X = Math.Cos(num) - Math.Sin(num),
             Y = Math.Sin(num) + Math.Cos(num)
         };
-        CoordinateSystem coordinateSystem = new CoordinateSystem(new Point(), axisX, axisY);
+        Matrix toGlobal = model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal;
+        Point origin = toGlobal.Transform(new Point());
+        CoordinateSystem coordinateSystem = new CoordinateSystem(origin, new Vector(toGlobal.Transform(axisX) - origin), new Vector(toGlobal.Transform(axisY) - origin));
         model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new Tekla.Structures.Model.TransformationPlane(coordinateSystem));
     }
 

@@ -195,15 +195,10 @@ namespace Tekla.Structures.Model
         public TransformationPlane(CoordinateSystem coordinateSystem)
             : this(coordinateSystem.Origin, coordinateSystem.AxisX, coordinateSystem.AxisY) { }
 
-        /// <summary>
-        /// A plane given in the current work plane, as the plug-in's callers use it (a rotated
-        /// layout turns about the current local origin); once made, it stands on its own.
-        /// </summary>
+        /// <summary>A plane given in global coordinates, whatever the current work plane is.</summary>
         public TransformationPlane(Point origin, Vector axisX, Vector axisY)
         {
-            Matrix current = ModelStore.Current.toGlobal;
-            Point globalOrigin = current.Transform(origin);
-            CoordinateSystem cs = new CoordinateSystem(globalOrigin, new Vector(current.Transform(origin + axisX) - globalOrigin), new Vector(current.Transform(origin + axisY) - globalOrigin));
+            CoordinateSystem cs = new CoordinateSystem(origin, axisX, axisY);
             toGlobal = Matrix.ToGlobal(cs);
             toLocal = Matrix.ToLocal(cs);
         }

@@ -332,6 +332,13 @@ public class PluginTests
         Near(new Point(1000 + xx, 500 + xy, z), toGlobal.Transform(new Point(1, 0, 0)));
         Near(new Point(1000, 500, z + 1), toGlobal.Transform(new Point(0, 0, 1)));
         Assert.Empty(All()); // the helper beams are deleted
+
+        // A layout rotated by 90 degrees turns about that point: its X is the plane's Y.
+        Point y = toGlobal.Transform(new Point(0, 1, 0));
+        Reflect.Call(plugin, "SetRotatedWorkPlane", 90.0, new Model());
+        toGlobal = handler.GetCurrentTransformationPlane().TransformationMatrixToGlobal;
+        Near(new Point(1000, 500, z), toGlobal.Transform(new Point()));
+        Near(y, toGlobal.Transform(new Point(1, 0, 0)));
     }
 
     [Theory]

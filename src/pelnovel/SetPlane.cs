@@ -39,7 +39,10 @@ namespace pelnovel
         {
             WorkPlaneHandler handler = this.model.GetWorkPlaneHandler();
             this.startPlane = handler.GetCurrentTransformationPlane();
-            this.plane = new TransformationPlane(coordinateSystem);
+            Matrix toGlobal = this.startPlane.TransformationMatrixToGlobal;
+            Point origin = toGlobal.Transform(coordinateSystem.Origin);
+            this.plane = new TransformationPlane(origin, new Vector(toGlobal.Transform(coordinateSystem.Origin + coordinateSystem.AxisX) - origin),
+                new Vector(toGlobal.Transform(coordinateSystem.Origin + coordinateSystem.AxisY) - origin));
             handler.SetCurrentTransformationPlane(this.plane);
             this.SelectObjects();
         }
