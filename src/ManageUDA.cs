@@ -438,8 +438,8 @@ public static class ManageUDA
                 output = part.PartNumber.StartNumber;
                 break;
             case SourceAttributes.PART_POSITION_NUMBER:
-                // Position numbers are read as the PART_POS report property. The same property
-                // name is also used for the assembly below.
+                // Position numbers are read as report properties: PART_POS here, ASSEMBLY_POS
+                // for the assembly below.
                 if (!part.GetReportProperty("PART_POS", ref reportString))
                 {
                     break;
@@ -517,7 +517,7 @@ public static class ManageUDA
                 output = partsAssebmly.AssemblyNumber.StartNumber;
                 break;
             case SourceAttributes.ASSEMBLY_POSITON_NUMBER:
-                if (!partsAssebmly.GetReportProperty("PART_POS", ref reportString))
+                if (!partsAssebmly.GetReportProperty("ASSEMBLY_POS", ref reportString))
                 {
                     break;
                 }

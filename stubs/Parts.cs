@@ -827,7 +827,7 @@ namespace Tekla.Structures.Model
 
         internal override object ReportValue(string name)
         {
-            if (name == "PART_POS")
+            if (name == "ASSEMBLY_POS")
             {
                 return AssemblyNumber.PositionText();
             }
