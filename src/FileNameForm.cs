@@ -73,12 +73,13 @@ public class FileNameForm : ApplicationFormBase
                 TextBox _prefix =
                     (TextBox)this.GetControl(typeof(TextBox), _panel.Controls);
            
-                // Reading this getter also strips "_" from the live prefix textbox, because "_"
-                // later joins mask parts and the prefix would no longer read back as one piece.
+                // Reading this getter also strips "_" and ";" from the live prefix textbox: "_"
+                // later joins mask parts and ";" separates the records, so the prefix would no
+                // longer read back as one piece.
                 if (_prefix != null)
                 {
                     _prefVal = _prefix.Text;
-                    _prefix.Text = _prefVal.Replace("_", "");
+                    _prefix.Text = _prefVal.Replace("_", "").Replace(";", "");
                 }
                 _result.AppendFormat("{0},{1};", _maskButton.Tag,
                     _prefix == null ? "null" : _prefix.Text);
@@ -299,9 +300,12 @@ public class FileNameForm : ApplicationFormBase
 
     private int GetLengthOfString(string tmpText, Font _font, int tmpPaddingTop, int tmpAdditionalLength)
     {
-        return
-            (int)(this.CreateGraphics().MeasureString(tmpText, _font).Width
-            + tmpPaddingTop + tmpAdditionalLength);
+        using (Graphics _graphics = this.CreateGraphics())
+        {
+            return
+                (int)(_graphics.MeasureString(tmpText, _font).Width
+                + tmpPaddingTop + tmpAdditionalLength);
+        }
     }
 
     /// <summary>
@@ -525,7 +529,7 @@ public class FileNameForm : ApplicationFormBase
 
     private void DragEnter_Validate(object sender, DragEventArgs e)
     {
-        e.Effect = DragDropEffects.Move;
+        e.Effect = e.Data.GetDataPresent(typeof(System.Windows.Forms.Panel)) ? DragDropEffects.Move : DragDropEffects.None;
     }
 
     private void DragDrop_Managment(object sender, DragEventArgs e)
