@@ -666,16 +666,6 @@ namespace Tekla.Structures.Model
             return CloneBase();
         }
 
-        public override bool Insert()
-        {
-            return false;
-        }
-
-        public override bool Delete()
-        {
-            return false;
-        }
-
         public override bool Modify()
         {
             Record owner = ModelStore.Find(ownerId);
@@ -838,32 +828,6 @@ namespace Tekla.Structures.Model
             }
             return null;
         }
-
-        public override bool Insert()
-        {
-            return false;
-        }
-
-        public override bool Modify()
-        {
-            return false;
-        }
-
-        public override bool Delete()
-        {
-            return false;
-        }
-
-        public override bool Select()
-        {
-            Record record = ModelStore.Find(main.Identifier);
-            if (record == null)
-            {
-                return false;
-            }
-            Read(main, record);
-            return true;
-        }
     }
 
     /// <summary>The project's information: one shared instance per model (Model.GetProjectInfo).</summary>
@@ -930,26 +894,6 @@ namespace Tekla.Structures.Model
         internal override ModelObject CopyWith(Matrix m)
         {
             return CloneBase();
-        }
-
-        public override bool Insert()
-        {
-            return false;
-        }
-
-        public override bool Delete()
-        {
-            return false;
-        }
-
-        public override bool Modify()
-        {
-            return true;
-        }
-
-        public override bool Select()
-        {
-            return true;
         }
     }
 }
