@@ -91,7 +91,7 @@ public class BrimeViaPlugin : ConnectionBase
             Input.Def(ref this.data.columnRound, (int)BrimeViaPlugin.DEF_PILE_COLUMNROUND);
             Input.Def(ref this.data.roundOffset, (int)BrimeViaPlugin.DEF_PILE_ROUNDOFFSET);
             Input.Def(ref this.data.pileMaterial, BrimeViaPlugin.DEF_PILE_MATERIAL);
-            Input.Def(ref this.data.overlength, (int)Constants.DEF);
+            Input.Def(ref this.data.overlength, Constants.DEF);
             Input.Def(ref this.data.rotation, 0);
             Input.Def(ref this.data.pileCUType, 0);
             Input.Def(ref this.data.PourNumber, 0);
@@ -115,16 +115,16 @@ public class BrimeViaPlugin : ConnectionBase
             Input.Def(ref this.data.circularRadius, 1000.0);
             Input.Def(ref this.data.circularRotation, 0.0);
             Part part = this.model.SelectModelObject(base.Primary) as Part;
-            Point p = base.Positions[0];
-            Point vector = new Point(0.0, 0.0, 0.0);
+            Point pick = base.Positions[0];
+            Point projectionPoint = new Point(0.0, 0.0, 0.0);
             // Only beams, contour plates and polybeams are handled. Any other primary gets only an
             // error prompt.
             if (part.ToString() == "Tekla.Structures.Model.Beam" || part.ToString() == "Tekla.Structures.Model.ContourPlate" || part.ToString() == "Tekla.Structures.Model.PolyBeam")
             {
                 this.piles = new List<Part>();
-                LineSegment lineSegment = new LineSegment();
-                this.GetProjectionPoint(p, part, ref vector, ref lineSegment);
-                this.SetWorkPlane(vector, p, lineSegment);
+                LineSegment direction = new LineSegment();
+                this.GetProjectionPoint(pick, part, ref projectionPoint, ref direction);
+                this.SetWorkPlane(projectionPoint, pick, direction);
                 part.Select();
                 Solid solid = part.GetSolid();
                 this.partMinimumPoint = solid.MinimumPoint;
@@ -132,26 +132,26 @@ public class BrimeViaPlugin : ConnectionBase
                 // Vertical probe through the solid at the local origin, started 100 beyond its
                 // bounds. The first hit gives the level where the piles start. If there are fewer
                 // than two hits, the solid's lowest Z is used instead.
-                ArrayList arrayList = solid.Intersect(new Point(0.0, 0.0, this.partMinimumPoint.Z - 100.0), new Point(0.0, 0.0, this.partMaximumPoint.Z + 100.0));
-                Point p3 = new Point(0.0, 0.0, 0.0);
-                if (arrayList.Count >= 2)
+                ArrayList hits = solid.Intersect(new Point(0.0, 0.0, this.partMinimumPoint.Z - 100.0), new Point(0.0, 0.0, this.partMaximumPoint.Z + 100.0));
+                Point levelPoint = new Point(0.0, 0.0, 0.0);
+                if (hits.Count >= 2)
                 {
-                    p3 = (arrayList[0] as Point);
+                    levelPoint = (hits[0] as Point);
                 }
                 else
                 {
-                    p3.Z = solid.MinimumPoint.Z;
+                    levelPoint.Z = solid.MinimumPoint.Z;
                 }
-                double value;
+                double extraLength;
                 // The overlength is used only when it is set and is at least the dowel height.
                 // Otherwise the dowel height is the minimum length added above the embedment.
                 if (this.data.overlength == Constants.DEF || this.data.overlength < this.data.dowelHeight)
                 {
-                    value = this.data.dowelHeight;
+                    extraLength = this.data.dowelHeight;
                 }
                 else
                 {
-                    value = this.data.overlength;
+                    extraLength = this.data.overlength;
                 }
                 List<Point> list = new List<Point>();
                 // Rectangular and circular layouts can both be active. Each is created in its own
@@ -160,40 +160,40 @@ public class BrimeViaPlugin : ConnectionBase
                 if (this.data.createRectangular == 1 || this.data.createCircular == 1)
                 {
                     list.Clear();
-                    Tekla.Structures.Model.TransformationPlane currentTransformationPlane2 = this.model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
-                    bool flag = false;
+                    Tekla.Structures.Model.TransformationPlane unrotatedPlane = this.model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
+                    bool rotated = false;
                     if (this.data.createRectangular == 1)
                     {
                         if (Compare.NZ(this.data.rectangularRotation))
                         {
                             BrimeViaPlugin.SetRotatedWorkPlane(this.data.rectangularRotation, this.model);
-                            flag = true;
+                            rotated = true;
                         }
                         this.GetRectangularPoints(ref list);
-                        this.CreatePiles(list, part, p3, value);
+                        this.CreatePiles(list, part, levelPoint, extraLength);
                         list.Clear();
                     }
                     if (this.data.createCircular == 1)
                     {
                         // Returns to the unrotated plane first. Without this, the circular piles
                         // would keep the rectangular rotation, or stack their own on top of it.
-                        if (flag)
+                        if (rotated)
                         {
-                            this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(currentTransformationPlane2);
+                            this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(unrotatedPlane);
                         }
                         if (Compare.NZ(this.data.circularRotation))
                         {
                             BrimeViaPlugin.SetRotatedWorkPlane(this.data.circularRotation, this.model);
                         }
                         this.GetCircularPoints(ref list);
-                        this.CreatePiles(list, part, p3, value);
+                        this.CreatePiles(list, part, levelPoint, extraLength);
                         list.Clear();
                     }
                 }
                 else
                 {
                     list.Add(new Point());
-                    this.CreatePiles(list, part, p3, value);
+                    this.CreatePiles(list, part, levelPoint, extraLength);
                 }
                 // When SplitPiles is nonzero, no pockets or pour breaks are made. Only the work
                 // plane is restored.
@@ -248,29 +248,29 @@ public class BrimeViaPlugin : ConnectionBase
     private static List<Point> ShiftSlopedPoints(List<Point> points, Beam pile, int depth)
     {
         LineSegment lineSegment = BrimeViaPlugin.ToLineSegment(pile.GetCenterLine(true));
-        Vector vector = new Vector(lineSegment.Point2 - lineSegment.Point1);
-        vector.Normalize((double)depth);
-        Vector vector2 = new Vector(new Point(lineSegment.Point2.X, lineSegment.Point2.Y, lineSegment.Point1.Z) - lineSegment.Point1);
+        Vector axisShift = new Vector(lineSegment.Point2 - lineSegment.Point1);
+        axisShift.Normalize(depth);
+        Vector slopeDirection = new Vector(new Point(lineSegment.Point2.X, lineSegment.Point2.Y, lineSegment.Point1.Z) - lineSegment.Point1);
         for (int i = 1; i < points.Count - 1; i++)
         {
-            if (BrimeViaPlugin.IsCornerAgainstDirection(points[i - 1], points[i], points[i + 1], vector2))
+            if (BrimeViaPlugin.IsCornerAgainstDirection(points[i - 1], points[i], points[i + 1], slopeDirection))
             {
-                Point point = points[i] + vector;
-                points[i].X = point.X;
-                points[i].Y = point.Y;
+                Point shifted = points[i] + axisShift;
+                points[i].X = shifted.X;
+                points[i].Y = shifted.Y;
             }
         }
-        if (BrimeViaPlugin.IsCornerAgainstDirection(points[points.Count - 1], points[0], points[1], vector2))
+        if (BrimeViaPlugin.IsCornerAgainstDirection(points[points.Count - 1], points[0], points[1], slopeDirection))
         {
-            Point point2 = points[0] + vector;
-            points[0].X = point2.X;
-            points[0].Y = point2.Y;
+            Point shifted = points[0] + axisShift;
+            points[0].X = shifted.X;
+            points[0].Y = shifted.Y;
         }
-        if (BrimeViaPlugin.IsCornerAgainstDirection(points[points.Count - 2], points[points.Count - 1], points[0], vector2))
+        if (BrimeViaPlugin.IsCornerAgainstDirection(points[points.Count - 2], points[points.Count - 1], points[0], slopeDirection))
         {
-            Point point3 = points[points.Count - 1] + vector;
-            points[points.Count - 1].X = point3.X;
-            points[points.Count - 1].Y = point3.Y;
+            Point shifted = points[points.Count - 1] + axisShift;
+            points[points.Count - 1].X = shifted.X;
+            points[points.Count - 1].Y = shifted.Y;
         }
         return points;
     }
@@ -290,60 +290,59 @@ public class BrimeViaPlugin : ConnectionBase
 
     private static List<Point> GetCutContour(Beam pile, Point cutPoint, int slopedPile, int depth, List<double> slopes)
     {
-        List<Point> list = new List<Point>();
-        List<Point> list3 = BrimeViaPlugin.GetFacePointsAtLevel(Intersect.GetPartFacesPoints(pile, Solid.SolidCreationTypeEnum.FITTED), cutPoint);
+        List<Point> contour = new List<Point>();
+        List<Point> outline = BrimeViaPlugin.GetFacePointsAtLevel(Intersect.GetPartFacesPoints(pile, Solid.SolidCreationTypeEnum.FITTED), cutPoint);
         // A face with 100 or more points at the cut level is treated as too detailed. No pocket is
         // cut in that case.
-        if (list3.Count >= 100)
+        if (outline.Count >= 100)
         {
-            return list;
+            return contour;
         }
         if (slopedPile == 1)
         {
             if (Compare.NZ(slopes[0]) || Compare.NZ(slopes[1]))
             {
-                list3 = BrimeViaPlugin.ShiftSlopedPoints(list3, pile, depth);
+                outline = BrimeViaPlugin.ShiftSlopedPoints(outline, pile, depth);
             }
         }
         // Offsets the pile outline outward by 0.3 on every edge. The outline is also moved 0.3 up
         // the pile axis, so the plate overlaps the cut.
-        List<double> list4 = Enumerable.ToList<double>(Enumerable.Repeat<double>(0.3, list3.Count));
+        List<double> offsets = Enumerable.ToList<double>(Enumerable.Repeat<double>(BrimeViaPlugin.PlaneThickness, outline.Count));
         Tekla.Structures.Model.Polygon polygon = new Tekla.Structures.Model.Polygon
         {
-            Points = new ArrayList(list3)
+            Points = new ArrayList(outline)
         };
-        PolygonOperation.PolygonOffset(polygon, list4, false, false);
-        Vector vector = new Vector(pile.StartPoint - pile.EndPoint);
-        vector.Normalize(0.3);
+        PolygonOperation.PolygonOffset(polygon, offsets, false, false);
+        Vector axisShift = new Vector(pile.StartPoint - pile.EndPoint);
+        axisShift.Normalize(BrimeViaPlugin.PlaneThickness);
         foreach (Point point in polygon.Points.ToPointList())
         {
-            list.Add(new Point(point + vector));
+            contour.Add(new Point(point + axisShift));
         }
-        return list;
+        return contour;
     }
 
     private static List<Point> GetFacePointsAtLevel(List<List<Point>> faces, Point levelPoint)
     {
-        List<Point> list = new List<Point>();
-        foreach (List<Point> list2 in faces)
+        List<Point> points = new List<Point>();
+        foreach (List<Point> face in faces)
         {
-            List<Point> list3 = list2;
-            bool flag = true;
-            foreach (Point point in list3)
+            bool atLevel = true;
+            foreach (Point point in face)
             {
                 if (!Compare.EQ(levelPoint.Z, point.Z))
                 {
-                    flag = false;
+                    atLevel = false;
                     break;
                 }
             }
-            if (flag)
+            if (atLevel)
             {
-                list = list3;
+                points = face;
                 break;
             }
         }
-        return list;
+        return points;
     }
 
     /// <summary>
@@ -403,31 +402,31 @@ public class BrimeViaPlugin : ConnectionBase
             int i = 0;
             while (i < array.Length)
             {
-                double num;
-                if (double.TryParse(array[i], NumberStyles.Any, CultureInfo.InvariantCulture, out num))
+                double distance;
+                if (double.TryParse(array[i], NumberStyles.Any, CultureInfo.InvariantCulture, out distance))
                 {
                     // A first value of 0 would duplicate the implicit leading 0, so it is not
                     // added.
-                    if (i != 0 || Compare.NZ(num))
+                    if (i != 0 || Compare.NZ(distance))
                     {
-                        list.Add(num);
-                        total += num;
+                        list.Add(distance);
+                        total += distance;
                     }
                 }
                 else
                 {
-                    string[] array2 = array[i].Split(new char[]
+                    string[] factors = array[i].Split(new char[]
                     {
                         '*'
                     });
-                    int num2;
-                    if (array2.Length == 2 && int.TryParse(array2[0], NumberStyles.Any, CultureInfo.InvariantCulture, out num2) && double.TryParse(array2[1], NumberStyles.Any, CultureInfo.InvariantCulture, out num))
+                    int count;
+                    if (factors.Length == 2 && int.TryParse(factors[0], NumberStyles.Any, CultureInfo.InvariantCulture, out count) && double.TryParse(factors[1], NumberStyles.Any, CultureInfo.InvariantCulture, out distance))
                     {
-                        for (int j = 1; j <= num2; j++)
+                        for (int j = 1; j <= count; j++)
                         {
-                            list.Add(num);
+                            list.Add(distance);
                         }
-                        total += (double)num2 * num;
+                        total += count * distance;
                     }
                 }
                 i++;
@@ -442,15 +441,10 @@ public class BrimeViaPlugin : ConnectionBase
     /// </summary>
     private static bool IsCornerAgainstDirection(Point previous, Point corner, Point next, Vector direction)
     {
-        bool result = false;
-        Vector v = new Vector(previous - corner).GetNormal();
-        Vector vector = new Vector(next - corner).GetNormal();
-        Vector normal = new Vector(v + vector).GetNormal();
-        if (Compare.LE(direction.Dot(normal), 0.0))
-        {
-            result = true;
-        }
-        return result;
+        Vector toPrevious = new Vector(previous - corner).GetNormal();
+        Vector toNext = new Vector(next - corner).GetNormal();
+        Vector normal = new Vector(toPrevious + toNext).GetNormal();
+        return Compare.LE(direction.Dot(normal), 0.0);
     }
 
     /// <summary>
@@ -460,16 +454,16 @@ public class BrimeViaPlugin : ConnectionBase
     /// </summary>
     private static void SetRotatedWorkPlane(double angle, Tekla.Structures.Model.Model model)
     {
-        double num = Constants.DEG_TO_RAD * angle;
+        double radians = Constants.DEG_TO_RAD * angle;
         Vector axisX = new Vector
         {
-            X = Math.Cos(num),
-            Y = Math.Sin(num)
+            X = Math.Cos(radians),
+            Y = Math.Sin(radians)
         };
         Vector axisY = new Vector
         {
-            X = Math.Cos(num) - Math.Sin(num),
-            Y = Math.Sin(num) + Math.Cos(num)
+            X = Math.Cos(radians) - Math.Sin(radians),
+            Y = Math.Sin(radians) + Math.Cos(radians)
         };
         Matrix toGlobal = model.GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal;
         Point origin = toGlobal.Transform(new Point());
@@ -483,13 +477,13 @@ public class BrimeViaPlugin : ConnectionBase
     }
 
     /// <summary>
-    /// Returns the host point under the pick in d and a reference direction in m. Columns use their
-    /// end cap at the lower end. Plates project the pick onto their plane when it lies outside the
-    /// outline. Polybeams use the closest segment.
+    /// Returns the host point under the pick in projectionPoint and a reference direction in
+    /// direction. Columns use their end cap at the lower end. Plates project the pick onto their
+    /// plane when it lies outside the outline. Polybeams use the closest segment.
     /// </summary>
-    private void GetProjectionPoint(Point a, Part c, ref Point d, ref LineSegment m)
+    private void GetProjectionPoint(Point pick, Part host, ref Point projectionPoint, ref LineSegment direction)
     {
-        Beam beam = c as Beam;
+        Beam beam = host as Beam;
         if (beam != null)
         {
             ArrayList centerLine = beam.GetCenterLine(false);
@@ -497,189 +491,186 @@ public class BrimeViaPlugin : ConnectionBase
             {
                 if (centerLine.Count == 2)
                 {
-                    d = Projection.PointToLine(a, new Line(centerLine[0] as Point, centerLine[1] as Point));
+                    projectionPoint = Projection.PointToLine(pick, new Line(centerLine[0] as Point, centerLine[1] as Point));
                     if (beam.Type != Beam.BeamTypeEnum.PAD_FOOTING && beam.Type != Beam.BeamTypeEnum.COLUMN)
                     {
-                        m.Point1 = (centerLine[0] as Point);
-                        m.Point2 = (centerLine[1] as Point);
+                        direction.Point1 = (centerLine[0] as Point);
+                        direction.Point2 = (centerLine[1] as Point);
                     }
                     else
                     {
                         CoordinateSystem coordinateSystem = beam.GetCoordinateSystem();
-                        m.Point1 = coordinateSystem.Origin;
-                        m.Point2 = coordinateSystem.Origin + coordinateSystem.AxisY;
+                        direction.Point1 = coordinateSystem.Origin;
+                        direction.Point2 = coordinateSystem.Origin + coordinateSystem.AxisY;
                     }
                 }
             }
             else
             {
-                CoordinateSystem coordinateSystem2 = beam.GetCoordinateSystem();
-                bool flag = true;
+                CoordinateSystem coordinateSystem = beam.GetCoordinateSystem();
+                bool startIsLower = true;
                 Tekla.Structures.Model.TransformationPlane workPlane = this.model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
                 // Checks which end of the column is lower in global Z. The cap polygon is then
                 // taken at the solid's min or max local X.
                 if (Compare.GT(workPlane.TransformationMatrixToGlobal.Transform(beam.StartPoint).Z, workPlane.TransformationMatrixToGlobal.Transform(beam.EndPoint).Z))
                 {
-                    flag = false;
+                    startIsLower = false;
                 }
                 SetPlane setPlane = new SetPlane(this.model);
                 setPlane.Add(new ModelObject[]
                 {
                     beam
                 });
-                setPlane.Begin(coordinateSystem2);
+                setPlane.Begin(coordinateSystem);
                 Solid solid = beam.GetSolid();
-                double num;
-                num = solid.MaximumPoint.X;
-                if (!flag)
+                double capX = solid.MaximumPoint.X;
+                if (!startIsLower)
                 {
-                    num = solid.MinimumPoint.X;
+                    capX = solid.MinimumPoint.X;
                 }
                 Tekla.Structures.Model.Polygon polygon = new Tekla.Structures.Model.Polygon();
-                polygon.Points.Add(new Point(num, solid.MaximumPoint.Y, solid.MaximumPoint.Z));
-                polygon.Points.Add(new Point(num, solid.MinimumPoint.Y, solid.MaximumPoint.Z));
-                polygon.Points.Add(new Point(num, solid.MinimumPoint.Y, solid.MinimumPoint.Z));
-                polygon.Points.Add(new Point(num, solid.MaximumPoint.Y, solid.MinimumPoint.Z));
+                polygon.Points.Add(new Point(capX, solid.MaximumPoint.Y, solid.MaximumPoint.Z));
+                polygon.Points.Add(new Point(capX, solid.MinimumPoint.Y, solid.MaximumPoint.Z));
+                polygon.Points.Add(new Point(capX, solid.MinimumPoint.Y, solid.MinimumPoint.Z));
+                polygon.Points.Add(new Point(capX, solid.MaximumPoint.Y, solid.MinimumPoint.Z));
                 setPlane.Add(new Tekla.Structures.Model.Polygon[]
                 {
                     polygon
                 });
                 setPlane.End();
-                if (Geo.IsPointInsidePolygon2D(polygon, a, true))
+                if (Geo.IsPointInsidePolygon2D(polygon, pick, true))
                 {
-                    d = a;
+                    projectionPoint = pick;
                 }
                 else if (polygon.Points.Count >= 2)
                 {
-                    this.GetClosestPoint(a, polygon.Points, ref d, false);
+                    this.GetClosestPoint(pick, polygon.Points, ref projectionPoint, false);
                 }
-                Geo.GetCenterPoint3D(centerLine[0] as Point, centerLine[1] as Point);
-                m.Point1 = coordinateSystem2.Origin;
-                m.Point2 = coordinateSystem2.Origin + coordinateSystem2.AxisY;
-                if (!flag)
+                direction.Point1 = coordinateSystem.Origin;
+                direction.Point2 = coordinateSystem.Origin + coordinateSystem.AxisY;
+                if (!startIsLower)
                 {
-                    m.Point2 = coordinateSystem2.Origin + new Vector(coordinateSystem2.AxisX.Cross(coordinateSystem2.AxisY));
+                    direction.Point2 = coordinateSystem.Origin + new Vector(coordinateSystem.AxisX.Cross(coordinateSystem.AxisY));
                 }
             }
         }
-        PolyBeam polyBeam = c as PolyBeam;
+        PolyBeam polyBeam = host as PolyBeam;
         if (polyBeam != null)
         {
-            ArrayList centerLine2 = polyBeam.GetCenterLine(false);
-            if (centerLine2.Count >= 2)
+            ArrayList centerLine = polyBeam.GetCenterLine(false);
+            if (centerLine.Count >= 2)
             {
-                int segmentIndex = 0;
-                segmentIndex = this.GetClosestPoint(a, centerLine2, ref d, true);
-                m.Point1 = (centerLine2[segmentIndex] as Point);
-                m.Point2 = (centerLine2[segmentIndex + 1] as Point);
+                int segmentIndex = this.GetClosestPoint(pick, centerLine, ref projectionPoint, true);
+                direction.Point1 = (centerLine[segmentIndex] as Point);
+                direction.Point2 = (centerLine[segmentIndex + 1] as Point);
             }
         }
-        ContourPlate contourPlate = c as ContourPlate;
+        ContourPlate contourPlate = host as ContourPlate;
         if (contourPlate != null)
         {
-            ArrayList centerLine3 = contourPlate.GetCenterLine(false);
-            Tekla.Structures.Model.Polygon polygon2 = new Tekla.Structures.Model.Polygon();
-            for (int i = 0; i < centerLine3.Count; i++)
+            ArrayList centerLine = contourPlate.GetCenterLine(false);
+            Tekla.Structures.Model.Polygon polygon = new Tekla.Structures.Model.Polygon();
+            for (int i = 0; i < centerLine.Count; i++)
             {
-                polygon2.Points.Add(centerLine3[i]);
+                polygon.Points.Add(centerLine[i]);
             }
-            if (Geo.IsPointInsidePolygon2D(polygon2, a, true))
+            if (Geo.IsPointInsidePolygon2D(polygon, pick, true))
             {
-                d = a;
+                projectionPoint = pick;
             }
-            else if (centerLine3.Count >= 2)
+            else if (centerLine.Count >= 2)
             {
-                this.GetClosestPoint(a, centerLine3, ref d, false);
+                this.GetClosestPoint(pick, centerLine, ref projectionPoint, false);
             }
-            CoordinateSystem coordinateSystem3 = contourPlate.GetCoordinateSystem();
-            m.Point1 = coordinateSystem3.Origin;
-            m.Point2 = coordinateSystem3.Origin + coordinateSystem3.AxisX;
+            CoordinateSystem coordinateSystem = contourPlate.GetCoordinateSystem();
+            direction.Point1 = coordinateSystem.Origin;
+            direction.Point2 = coordinateSystem.Origin + coordinateSystem.AxisX;
         }
     }
 
-    private void CreatePile(ref Beam a, Point c, ref Beam d, Point m, double o, Part father)
+    private void CreatePile(ref Beam pile, Point position, ref Beam cutPart, Point levelPoint, double extraLength, Part father)
     {
         double offsetX = 0.0;
         double topOffsetX = 0.0;
         double offsetY = 0.0;
         double topOffsetY = 0.0;
-        double topHeight = this.data.inColumnHeight + o;
+        double topHeight = this.data.inColumnHeight + extraLength;
         double cutHeight = this.data.inColumnHeight;
         if (this.data.slopedPile == 1)
         {
             // Vertical distance from the footing underside to the pile toe. It is negative when
             // the toe lies below the footing. It is used as the leg for the slope offsets.
-            double localValue = this.data.height - m.Z;
-            this.GetSlopeOffsets(localValue, this.data.inColumnHeight + o, this.data.slopedDimensionX, out offsetX, out topOffsetX);
-            this.GetSlopeOffsets(localValue, this.data.inColumnHeight + o, this.data.slopedDimensionY, out offsetY, out topOffsetY);
+            double toeHeight = this.data.height - levelPoint.Z;
+            this.GetSlopeOffsets(toeHeight, this.data.inColumnHeight + extraLength, this.data.slopedDimensionX, out offsetX, out topOffsetX);
+            this.GetSlopeOffsets(toeHeight, this.data.inColumnHeight + extraLength, this.data.slopedDimensionY, out offsetY, out topOffsetY);
         }
-        a.EndPoint.X = c.X + this.data.xoffset + offsetX;
-        a.EndPoint.Y = c.Y + this.data.yoffset + offsetY;
-        a.EndPoint.Z = this.data.height;
+        pile.EndPoint.X = position.X + this.data.xoffset + offsetX;
+        pile.EndPoint.Y = position.Y + this.data.yoffset + offsetY;
+        pile.EndPoint.Z = this.data.height;
         Vector vector;
         if (this.data.slopedPile == 1)
         {
-            vector = new Vector(new Point(c.X + this.data.xoffset, c.Y + this.data.yoffset, m.Z) - a.EndPoint);
+            vector = new Vector(new Point(position.X + this.data.xoffset, position.Y + this.data.yoffset, levelPoint.Z) - pile.EndPoint);
             vector.Normalize();
-            a.StartPoint.X = c.X + this.data.xoffset;
-            a.StartPoint.Y = c.Y + this.data.yoffset;
-            a.StartPoint.Z = m.Z;
-            topHeight = m.Z;
+            pile.StartPoint.X = position.X + this.data.xoffset;
+            pile.StartPoint.Y = position.Y + this.data.yoffset;
+            pile.StartPoint.Z = levelPoint.Z;
+            topHeight = levelPoint.Z;
             // Sloped piles are built from the top down. The start point is first pushed along the
-            // axis by inColumnHeight, which sets cutHeight. It is then pushed by the extra length
-            // o, which sets topHeight. Both heights are measured from m.Z, so the order of the two
+            // axis by inColumnHeight, which sets cutHeight. It is then pushed by extraLength, which
+            // sets topHeight. Both heights are measured from levelPoint.Z, so the order of the two
             // pushes matters.
-            a.StartPoint += vector * (double)this.data.inColumnHeight;
-            cutHeight = a.StartPoint.Z - topHeight;
-            a.StartPoint += vector * o;
-            topHeight = a.StartPoint.Z - topHeight;
+            pile.StartPoint += vector * this.data.inColumnHeight;
+            cutHeight = pile.StartPoint.Z - topHeight;
+            pile.StartPoint += vector * extraLength;
+            topHeight = pile.StartPoint.Z - topHeight;
         }
         else
         {
-            a.StartPoint.X = c.X + this.data.xoffset + topOffsetX;
-            a.StartPoint.Y = c.Y + this.data.yoffset + topOffsetY;
-            a.StartPoint.Z = m.Z + this.data.inColumnHeight + o;
-            vector = new Vector(a.StartPoint - a.EndPoint);
+            pile.StartPoint.X = position.X + this.data.xoffset + topOffsetX;
+            pile.StartPoint.Y = position.Y + this.data.yoffset + topOffsetY;
+            pile.StartPoint.Z = levelPoint.Z + this.data.inColumnHeight + extraLength;
+            vector = new Vector(pile.StartPoint - pile.EndPoint);
             vector.Normalize();
         }
-        a.Name = this.data.pileName;
-        a.Profile.ProfileString = this.data.pileProfile;
-        a.Class = this.data.group_no.ToString();
-        a.Material.MaterialString = this.data.pileMaterial;
-        a.AssemblyNumber.Prefix = this.data.pilePrefAsmb;
-        a.AssemblyNumber.StartNumber = this.data.pileStartAsmb;
-        a.PartNumber.Prefix = this.data.pilePrefPart;
-        a.PartNumber.StartNumber = this.data.pileStartPart;
-        a.Position.Depth = Position.DepthEnum.MIDDLE;
-        a.Insert();
-        this.piles.Add(a);
+        pile.Name = this.data.pileName;
+        pile.Profile.ProfileString = this.data.pileProfile;
+        pile.Class = this.data.group_no.ToString();
+        pile.Material.MaterialString = this.data.pileMaterial;
+        pile.AssemblyNumber.Prefix = this.data.pilePrefAsmb;
+        pile.AssemblyNumber.StartNumber = this.data.pileStartAsmb;
+        pile.PartNumber.Prefix = this.data.pilePrefPart;
+        pile.PartNumber.StartNumber = this.data.pileStartPart;
+        pile.Position.Depth = Position.DepthEnum.MIDDLE;
+        pile.Insert();
+        this.piles.Add(pile);
         if (this.data.columnRound != 0)
         {
             // Rounds the pile length up to a whole multiple of columnRound after subtracting
             // roundOffset. Example: length 4620, offset 0, step 500 gives ceil(9.24)=10, so 5000.
             // A step of zero is excluded by the check above.
-            double roundedLength = (double)((int)Math.Ceiling((Distance.PointToPoint(a.EndPoint, a.StartPoint) - this.data.roundOffset) / this.data.columnRound)) * this.data.columnRound;
+            double roundedLength = (double)((int)Math.Ceiling((Distance.PointToPoint(pile.EndPoint, pile.StartPoint) - this.data.roundOffset) / this.data.columnRound)) * this.data.columnRound;
             // For straight piles only Z moves, so the top rises by the rounded length above the
             // toe. The sloped branch below replaces StartPoint along the pile axis instead.
-            a.StartPoint.Z = a.EndPoint.Z + roundedLength;
+            pile.StartPoint.Z = pile.EndPoint.Z + roundedLength;
             if (this.data.slopedPile == 1)
             {
-                a.StartPoint = new Point(a.EndPoint + vector * roundedLength);
+                pile.StartPoint = new Point(pile.EndPoint + vector * roundedLength);
                 // Keeps adding whole steps until the top reaches the footing level plus topHeight.
                 // This way rounding never leaves the sloped top below the required embedment.
-                while (Compare.LT(a.StartPoint.Z, m.Z + topHeight))
+                while (Compare.LT(pile.StartPoint.Z, levelPoint.Z + topHeight))
                 {
-                    a.StartPoint += vector * (double)this.data.columnRound;
+                    pile.StartPoint += vector * this.data.columnRound;
                 }
-                a.Modify();
+                pile.Modify();
                 // Counts solid vertices at or above the cut level. Half the vertex count is taken
                 // as the top end cap. If fewer than that many reach the cut height, one more step
                 // is added so the whole sloped end lies above the cut.
-                List<Point> list = this.GetSolidVertices(a);
+                List<Point> list = this.GetSolidVertices(pile);
                 int remaining = list.Count / 2;
                 for (int i = 0; i < list.Count; i++)
                 {
-                    if (Compare.GE(list[i].Z, m.Z + cutHeight))
+                    if (Compare.GE(list[i].Z, levelPoint.Z + cutHeight))
                     {
                         remaining--;
                         if (Compare.ZR(remaining))
@@ -690,110 +681,110 @@ public class BrimeViaPlugin : ConnectionBase
                 }
                 if (remaining > 0)
                 {
-                    a.StartPoint += vector * (double)this.data.columnRound;
+                    pile.StartPoint += vector * this.data.columnRound;
                 }
             }
         }
         // A pile toe above the footing level means the chosen height does not reach below the
         // part. The user is warned, but the pile is still kept.
-        if (Compare.GT(a.EndPoint.Z, m.Z))
+        if (Compare.GT(pile.EndPoint.Z, levelPoint.Z))
         {
             Operation.DisplayPrompt(this.localization.GetText("ERR_PILE_BELOW_LEVEL"));
         }
         if (this.data.pileCUType == 0)
         {
-            a.CastUnitType = Part.CastUnitTypeEnum.CAST_IN_PLACE;
+            pile.CastUnitType = Part.CastUnitTypeEnum.CAST_IN_PLACE;
         }
         else
         {
-            a.CastUnitType = Part.CastUnitTypeEnum.PRECAST;
+            pile.CastUnitType = Part.CastUnitTypeEnum.PRECAST;
         }
-        d.Name = this.data.pileName;
-        d.StartPoint = new Point(a.StartPoint);
-        d.EndPoint = new Point(a.EndPoint);
-        d.Profile.ProfileString = this.data.pileProfile;
-        d.Class = this.data.group_no.ToString();
-        d.Material.MaterialString = this.data.pileMaterial;
-        d.Position.Depth = Position.DepthEnum.MIDDLE;
-        d.AssemblyNumber.Prefix = this.data.pilePrefAsmb;
-        d.AssemblyNumber.StartNumber = this.data.pileStartAsmb;
-        d.PartNumber.Prefix = this.data.pilePrefPart;
-        d.PartNumber.StartNumber = this.data.pileStartPart;
-        d.CastUnitType = a.CastUnitType;
-        d.StartPoint.Z = m.Z + cutHeight;
+        cutPart.Name = this.data.pileName;
+        cutPart.StartPoint = new Point(pile.StartPoint);
+        cutPart.EndPoint = new Point(pile.EndPoint);
+        cutPart.Profile.ProfileString = this.data.pileProfile;
+        cutPart.Class = this.data.group_no.ToString();
+        cutPart.Material.MaterialString = this.data.pileMaterial;
+        cutPart.Position.Depth = Position.DepthEnum.MIDDLE;
+        cutPart.AssemblyNumber.Prefix = this.data.pilePrefAsmb;
+        cutPart.AssemblyNumber.StartNumber = this.data.pileStartAsmb;
+        cutPart.PartNumber.Prefix = this.data.pilePrefPart;
+        cutPart.PartNumber.StartNumber = this.data.pileStartPart;
+        cutPart.CastUnitType = pile.CastUnitType;
+        cutPart.StartPoint.Z = levelPoint.Z + cutHeight;
         // The end of the cut part must reach at least 0.26 below the footing level, so the boolean
         // cut goes fully through the bottom face. A deeper part minimum is used when it lies
         // lower.
-        if (m.Z - 0.26 < this.partMinimumPoint.Z)
+        if (levelPoint.Z - 0.26 < this.partMinimumPoint.Z)
         {
-            d.EndPoint.Z = m.Z - 0.26;
+            cutPart.EndPoint.Z = levelPoint.Z - 0.26;
         }
         else
         {
-            d.EndPoint.Z = this.partMinimumPoint.Z;
+            cutPart.EndPoint.Z = this.partMinimumPoint.Z;
         }
         if (this.data.slopedPile == 1)
         {
             // For sloped piles, both ends of the cut part are moved onto the pile axis at their
             // horizontal levels. This keeps the cut part collinear with the pile.
-            d.StartPoint = Intersection.LineSegmentToPlane(new LineSegment(a.StartPoint, a.EndPoint), new GeometricPlane(d.StartPoint, new Vector(0.0, 0.0, 1.0)));
-            d.EndPoint = Intersection.LineSegmentToPlane(new LineSegment(a.StartPoint, a.EndPoint), new GeometricPlane(d.EndPoint, new Vector(0.0, 0.0, 1.0)));
+            cutPart.StartPoint = Intersection.LineSegmentToPlane(new LineSegment(pile.StartPoint, pile.EndPoint), new GeometricPlane(cutPart.StartPoint, new Vector(0.0, 0.0, 1.0)));
+            cutPart.EndPoint = Intersection.LineSegmentToPlane(new LineSegment(pile.StartPoint, pile.EndPoint), new GeometricPlane(cutPart.EndPoint, new Vector(0.0, 0.0, 1.0)));
             if (this.data.cutOutCB == 0 && this.data.inColumnHeight > 0)
             {
-                d.Insert();
+                cutPart.Insert();
             }
             Fitting fitting = new Fitting();
             fitting.Plane = new TSM.Plane();
-            fitting.Plane.Origin = new Point((double)this.data.xoffset, (double)this.data.yoffset, m.Z + cutHeight);
+            fitting.Plane.Origin = new Point(this.data.xoffset, this.data.yoffset, levelPoint.Z + cutHeight);
             fitting.Plane.AxisX = new Vector(1000.0, 0.0, 0.0);
             fitting.Plane.AxisY = new Vector(0.0, 1000.0, 0.0);
-            fitting.Father = d;
+            fitting.Father = cutPart;
             fitting.Insert();
-            Fitting fitting2 = new Fitting();
-            fitting2.Plane = new TSM.Plane();
-            fitting2.Plane.Origin = new Point(d.EndPoint);
-            fitting2.Plane.AxisY = new Vector(1000.0, 0.0, 0.0);
-            fitting2.Plane.AxisX = new Vector(0.0, 1000.0, 0.0);
-            fitting2.Father = d;
-            fitting2.Insert();
+            Fitting bottomFitting = new Fitting();
+            bottomFitting.Plane = new TSM.Plane();
+            bottomFitting.Plane.Origin = new Point(cutPart.EndPoint);
+            bottomFitting.Plane.AxisY = new Vector(1000.0, 0.0, 0.0);
+            bottomFitting.Plane.AxisX = new Vector(0.0, 1000.0, 0.0);
+            bottomFitting.Father = cutPart;
+            bottomFitting.Insert();
         }
         else if (this.data.cutOutCB == 0 && this.data.inColumnHeight > 0)
         {
-            d.Insert();
+            cutPart.Insert();
         }
         if (this.data.layoutPoint == 1)
         {
             if (this.data.slopedPile == 1)
             {
-                this.InsertLayoutPoint(m, cutHeight, d.StartPoint.X, d.StartPoint.Y);
+                this.InsertLayoutPoint(levelPoint, cutHeight, cutPart.StartPoint.X, cutPart.StartPoint.Y);
             }
             else
             {
-                this.InsertLayoutPoint(m, (double)this.data.inColumnHeight, a.StartPoint.X, a.StartPoint.Y);
+                this.InsertLayoutPoint(levelPoint, this.data.inColumnHeight, pile.StartPoint.X, pile.StartPoint.Y);
             }
         }
-        a.Modify();
+        pile.Modify();
         // Cuts the pile flat at the level where it enters the host part. The part of the pile
         // inside the footing above this level is removed.
         CutPlane cutPlane = new CutPlane();
         cutPlane.Plane = new TSM.Plane();
-        cutPlane.Plane.Origin = new Point(c.X + this.data.xoffset, c.Y + this.data.yoffset, m.Z + cutHeight);
+        cutPlane.Plane.Origin = new Point(position.X + this.data.xoffset, position.Y + this.data.yoffset, levelPoint.Z + cutHeight);
         cutPlane.Plane.AxisX = new Vector(1000.0, 0.0, 0.0);
         cutPlane.Plane.AxisY = new Vector(0.0, 1000.0, 0.0);
-        cutPlane.Father = a;
+        cutPlane.Father = pile;
         cutPlane.Insert();
         // Remembers the last pile's cut level. CreateCuts uses this level for every pile.
-        this.cutPoint = new Point(c.X + this.data.xoffset, c.Y + this.data.yoffset, m.Z + cutHeight);
-        ManageUDA.WriteIntoUda(a, this.data, this.model);
-        this.SetPourNumber(a);
+        this.cutPoint = new Point(position.X + this.data.xoffset, position.Y + this.data.yoffset, levelPoint.Z + cutHeight);
+        ManageUDA.WriteIntoUda(pile, this.data, this.model);
+        this.SetPourNumber(pile);
     }
 
-    private void InsertLayoutPoint(Point a, double c, double d, double m)
+    private void InsertLayoutPoint(Point levelPoint, double height, double x, double y)
     {
         Component component = new Component();
         component.Name = "OST_COLUMN_DOWEL";
         component.Number = -100000;
-        Point origin = new Point(0.0 + d, 0.0 + m, a.Z + c);
+        Point origin = new Point(x, y, levelPoint.Z + height);
         ComponentInput componentInput = new ComponentInput();
         componentInput.AddOneInputPosition(origin);
         component.LoadAttributesFromFile(this.data.layoutPointSettings);
@@ -801,9 +792,9 @@ public class BrimeViaPlugin : ConnectionBase
         component.Insert();
     }
 
-    private void DeletePourBreaks(Part a, Solid c)
+    private void DeletePourBreaks(Part part, Solid solid)
     {
-        ModelObjectEnumerator objectsByBoundingBox = this.model.GetModelObjectSelector().GetObjectsByBoundingBox(c.MinimumPoint, c.MaximumPoint);
+        ModelObjectEnumerator objectsByBoundingBox = this.model.GetModelObjectSelector().GetObjectsByBoundingBox(solid.MinimumPoint, solid.MaximumPoint);
         while (objectsByBoundingBox.MoveNext())
         {
             try
@@ -824,12 +815,12 @@ public class BrimeViaPlugin : ConnectionBase
     /// fillAngle/count, for example 360/8 = 45 degrees. Otherwise circularBetweenAngle is used. A
     /// count of zero or less falls back to 8.
     /// </summary>
-    private void GetCircularPoints(ref List<Point> a)
+    private void GetCircularPoints(ref List<Point> points)
     {
         Point point = new Point(this.data.circularRadius, 0.0);
         double x = point.X;
         double y = point.Y;
-        double num = this.data.circularBetweenAngle;
+        double step = this.data.circularBetweenAngle;
         int count = this.data.circularNumberOfPiles;
         if (count <= 0)
         {
@@ -837,22 +828,22 @@ public class BrimeViaPlugin : ConnectionBase
         }
         if (this.data.circularNumberOfPilesOption == 0)
         {
-            num = this.data.circularFillAngle / (double)count;
+            step = this.data.circularFillAngle / count;
         }
-        List<int> list = BrimeViaPlugin.ParseIndices(this.data.circularNotCreatePiles);
-        double num2 = 0.0;
+        List<int> skipped = BrimeViaPlugin.ParseIndices(this.data.circularNotCreatePiles);
+        double angle = 0.0;
         for (int j = 1; j <= count; j++)
         {
             // Indices are 1-based in creation order. A skipped index still advances the angle, so
             // the remaining piles keep their positions.
-            if (!list.Contains(j))
+            if (!skipped.Contains(j))
             {
-                a.Add(new Point(x, y));
+                points.Add(new Point(x, y));
             }
-            num2 += num;
-            double num3 = num2 * Constants.DEG_TO_RAD;
-            x = point.X * Math.Cos(num3);
-            y = point.X * Math.Sin(num3);
+            angle += step;
+            double radians = angle * Constants.DEG_TO_RAD;
+            x = point.X * Math.Cos(radians);
+            y = point.X * Math.Sin(radians);
         }
     }
 
@@ -903,10 +894,10 @@ public class BrimeViaPlugin : ConnectionBase
     /// Collects the distinct solid vertices by value across all faces. Shared corners are counted
     /// once.
     /// </summary>
-    private List<Point> GetSolidVertices(Part a)
+    private List<Point> GetSolidVertices(Part part)
     {
         List<Point> list = new List<Point>();
-        Solid solid = a.GetSolid();
+        Solid solid = part.GetSolid();
         Tekla.Structures.Solid.FaceEnumerator faceEnumerator = solid.GetFaceEnumerator();
         while (faceEnumerator.MoveNext())
         {
@@ -941,99 +932,99 @@ public class BrimeViaPlugin : ConnectionBase
     /// rectangularPointPosition picks which of the nine anchor points of the grid extents lies at
     /// the origin.
     /// </summary>
-    private void GetRectangularPoints(ref List<Point> a)
+    private void GetRectangularPoints(ref List<Point> points)
     {
-        Point point = new Point();
-        double num3;
-        List<double> list = BrimeViaPlugin.ParseDistances(this.data.rectangularXDistances, out num3);
-        double num4;
-        List<double> list2 = BrimeViaPlugin.ParseDistances(this.data.rectangularYDistances, out num4);
+        Point anchor = new Point();
+        double totalX;
+        List<double> xSteps = BrimeViaPlugin.ParseDistances(this.data.rectangularXDistances, out totalX);
+        double totalY;
+        List<double> ySteps = BrimeViaPlugin.ParseDistances(this.data.rectangularYDistances, out totalY);
         switch (this.data.rectangularPointPosition)
         {
             case 0:
-                point.Y += num4 / 2.0;
+                anchor.Y += totalY / 2.0;
                 break;
             case 1:
-                point.X -= num3 / 2.0;
-                point.Y += num4 / 2.0;
+                anchor.X -= totalX / 2.0;
+                anchor.Y += totalY / 2.0;
                 break;
             case 2:
-                point.X -= num3;
-                point.Y += num4 / 2.0;
+                anchor.X -= totalX;
+                anchor.Y += totalY / 2.0;
                 break;
             case 3:
                 break;
             case 4:
-                point.X -= num3 / 2.0;
+                anchor.X -= totalX / 2.0;
                 break;
             case 5:
-                point.X -= num3;
+                anchor.X -= totalX;
                 break;
             case 6:
-                point.Y += num4;
+                anchor.Y += totalY;
                 break;
             case 7:
-                point.X -= num3 / 2.0;
-                point.Y += num4;
+                anchor.X -= totalX / 2.0;
+                anchor.Y += totalY;
                 break;
             case 8:
-                point.X -= num3;
-                point.Y += num4;
+                anchor.X -= totalX;
+                anchor.Y += totalY;
                 break;
             default:
-                point.Y -= num4 / 2.0;
+                anchor.Y -= totalY / 2.0;
                 break;
         }
-        double num5 = point.X;
-        double num6 = point.Y;
-        List<int> list3 = BrimeViaPlugin.ParseIndices(this.data.rectangularNotCreatePiles);
-        int num7 = 1;
-        for (int i = 0; i < list2.Count; i++)
+        double x = anchor.X;
+        double y = anchor.Y;
+        List<int> skipped = BrimeViaPlugin.ParseIndices(this.data.rectangularNotCreatePiles);
+        int number = 1;
+        for (int i = 0; i < ySteps.Count; i++)
         {
-            num6 -= list2[i];
-            for (int j = 0; j < list.Count; j++)
+            y -= ySteps[i];
+            for (int j = 0; j < xSteps.Count; j++)
             {
-                num5 += list[j];
-                if (!list3.Contains(num7))
+                x += xSteps[j];
+                if (!skipped.Contains(number))
                 {
-                    a.Add(new Point(num5, num6));
+                    points.Add(new Point(x, y));
                 }
-                num7++;
+                number++;
             }
             // X resets to the anchor at the start of every row.
-            num5 = point.X;
+            x = anchor.X;
         }
     }
 
     /// <summary>
-    /// Returns the slope angle in radians. The m output is the horizontal shift of the toe over
-    /// height a. The o output is the horizontal shift of the top over length c. With
-    /// slopedDimension 0, d is read as an angle in degrees with its sign flipped. Otherwise d is
-    /// read as a horizontal distance and m is d itself.
+    /// Returns the slope angle in radians. toeOffset is the horizontal shift of the toe over
+    /// height. topOffset is the horizontal shift of the top over length. With slopedDimension 0,
+    /// dimension is read as an angle in degrees with its sign flipped. Otherwise dimension is read
+    /// as a horizontal distance and toeOffset is dimension itself.
     /// </summary>
-    private double GetSlopeOffsets(double a, double c, double d, out double m, out double o)
+    private double GetSlopeOffsets(double height, double length, double dimension, out double toeOffset, out double topOffset)
     {
         int slopedDimension = this.data.slopedDimension;
         double angle;
         if (slopedDimension == 0)
         {
-            angle = Constants.DEG_TO_RAD * d * -1.0;
+            angle = Constants.DEG_TO_RAD * dimension * -1.0;
         }
         else
         {
-            // Angle from the given horizontal offset over the vertical leg. For example, d=500 and
-            // a=-4000 give about -7.1 degrees.
-            angle = Math.Atan(d / a);
+            // Angle from the given horizontal offset over the vertical leg. For example,
+            // dimension=500 and height=-4000 give about -7.1 degrees.
+            angle = Math.Atan(dimension / height);
         }
         if (slopedDimension != 0)
         {
-            m = d;
+            toeOffset = dimension;
         }
         else
         {
-            m = Math.Tan(angle) * a;
+            toeOffset = Math.Tan(angle) * height;
         }
-        o = Math.Sin(angle) * c;
+        topOffset = Math.Sin(angle) * length;
         return angle;
     }
 
@@ -1080,13 +1071,13 @@ public class BrimeViaPlugin : ConnectionBase
     /// Each pile gets a temporary cut part. It is turned into a boolean cut on the host and then
     /// deleted, so only the pocket is left.
     /// </summary>
-    private void CreatePiles(List<Point> a, Part c, Point d, double m)
+    private void CreatePiles(List<Point> points, Part host, Point levelPoint, double extraLength)
     {
-        for (int i = 0; i < a.Count; i++)
+        for (int i = 0; i < points.Count; i++)
         {
             Beam pile = new Beam();
             Beam cutPart = new Beam();
-            this.CreatePile(ref pile, a[i], ref cutPart, d, m, c);
+            this.CreatePile(ref pile, points[i], ref cutPart, levelPoint, extraLength, host);
             pile.Select();
             if (this.data.cutOutCB == 0 && this.data.inColumnHeight > 0)
             {
@@ -1095,7 +1086,7 @@ public class BrimeViaPlugin : ConnectionBase
                 if (cutPart != null)
                 {
                     BooleanPart booleanPart = new BooleanPart();
-                    booleanPart.Father = c;
+                    booleanPart.Father = host;
                     booleanPart.SetOperativePart(cutPart);
                     booleanPart.Insert();
                     cutPart.Delete();
@@ -1105,35 +1096,35 @@ public class BrimeViaPlugin : ConnectionBase
     }
 
     /// <summary>
-    /// When m is false and there are at least three points, the first three points define a plane
-    /// and the pick is projected onto it, returning 0. Otherwise it returns the index of the
-    /// nearest segment, or -1 if there are fewer than two points.
+    /// When nearestSegment is false and there are at least three points, the first three points
+    /// define a plane and the pick is projected onto it, returning 0. Otherwise it returns the
+    /// index of the nearest segment, or -1 if there are fewer than two points.
     /// </summary>
-    private int GetClosestPoint(Point a, ArrayList c, ref Point d, bool m)
+    private int GetClosestPoint(Point pick, ArrayList points, ref Point closestPoint, bool nearestSegment)
     {
-        int num = -1;
-        double num2 = double.MaxValue;
-        if (!m && c.Count > 2)
+        int index = -1;
+        double minDistance = double.MaxValue;
+        if (!nearestSegment && points.Count > 2)
         {
-            Vector vector = new Vector((c[0] as Point) - (c[1] as Point));
-            vector.Normalize();
-            Vector vector2 = new Vector((c[2] as Point) - (c[1] as Point));
-            vector2.Normalize();
-            GeometricPlane geometricPlane = new GeometricPlane(c[1] as Point, vector, vector2);
-            d = Projection.PointToPlane(a, geometricPlane);
+            Vector axisX = new Vector((points[0] as Point) - (points[1] as Point));
+            axisX.Normalize();
+            Vector axisY = new Vector((points[2] as Point) - (points[1] as Point));
+            axisY.Normalize();
+            GeometricPlane geometricPlane = new GeometricPlane(points[1] as Point, axisX, axisY);
+            closestPoint = Projection.PointToPlane(pick, geometricPlane);
             return 0;
         }
-        for (int i = 0; i < c.Count - 1; i++)
+        for (int i = 0; i < points.Count - 1; i++)
         {
-            double num3 = Distance.PointToLineSegment(a, new LineSegment(c[i] as Point, c[i + 1] as Point));
-            if (Compare.LT(num3, num2))
+            double distance = Distance.PointToLineSegment(pick, new LineSegment(points[i] as Point, points[i + 1] as Point));
+            if (Compare.LT(distance, minDistance))
             {
-                num2 = num3;
-                d = Projection.PointToLine(a, new Line(c[i] as Point, c[i + 1] as Point));
-                num = i;
+                minDistance = distance;
+                closestPoint = Projection.PointToLine(pick, new Line(points[i] as Point, points[i + 1] as Point));
+                index = i;
             }
         }
-        return num;
+        return index;
     }
 
     /// <summary>
@@ -1143,18 +1134,18 @@ public class BrimeViaPlugin : ConnectionBase
     /// pour breaks inside each pile's box are deleted first, so they are not duplicated when the
     /// plug-in runs again.
     /// </summary>
-    private void CreateCuts(Part a, List<Part> c, int d)
+    private void CreateCuts(Part host, List<Part> piles, int depth)
     {
         if (this.data.cutOutCB == 0)
         {
-            foreach (Part part in c)
+            foreach (Part part in piles)
             {
                 if (part == null)
                 {
                     continue;
                 }
                 Solid solid = part.GetSolid();
-                List<Point> list = BrimeViaPlugin.GetBoundingRectangle(solid, this.cutPoint.Z - (double)d);
+                List<Point> list = BrimeViaPlugin.GetBoundingRectangle(solid, this.cutPoint.Z - depth);
                 this.DeletePourBreaks(part, solid);
                 Vector[] vertices = new Vector[]
                 {
@@ -1178,66 +1169,66 @@ public class BrimeViaPlugin : ConnectionBase
             }
             return;
         }
-        if (d == 0)
+        if (depth == 0)
         {
-            foreach (Part current2 in c)
+            foreach (Part part in piles)
             {
-                if (current2 != null)
+                if (part != null)
                 {
-                    Solid solid2 = current2.GetSolid();
-                    List<Point> list2 = BrimeViaPlugin.GetBoundingRectangle(solid2, this.cutPoint.Z);
-                    this.DeletePourBreaks(current2, solid2);
-                    Vector[] vertices2 = new Vector[]
+                    Solid solid = part.GetSolid();
+                    List<Point> list = BrimeViaPlugin.GetBoundingRectangle(solid, this.cutPoint.Z);
+                    this.DeletePourBreaks(part, solid);
+                    Vector[] vertices = new Vector[]
                     {
-                        new Vector(list2[0]),
-                        new Vector(list2[1]),
-                        new Vector(list2[2]),
-                        new Vector(list2[3])
+                        new Vector(list[0]),
+                        new Vector(list[1]),
+                        new Vector(list[2]),
+                        new Vector(list[3])
                     };
-                    int[][] polygons2 = new int[][]
+                    int[][] polygons = new int[][]
                     {
-                        new int[vertices2.Length]
+                        new int[vertices.Length]
                     };
-                    for (int j = 0; j < vertices2.Length; j++)
+                    for (int j = 0; j < vertices.Length; j++)
                     {
-                        polygons2[0][j] = j;
+                        polygons[0][j] = j;
                     }
-                    Dictionary<int, int[][]> dictionary2 = new Dictionary<int, int[][]>();
-                    PourBreak pourBreak2 = new PourBreak();
-                    pourBreak2.Polymesh = new FacetedBrep(vertices2, polygons2, dictionary2);
-                    pourBreak2.Insert();
+                    Dictionary<int, int[][]> dictionary = new Dictionary<int, int[][]>();
+                    PourBreak pourBreak = new PourBreak();
+                    pourBreak.Polymesh = new FacetedBrep(vertices, polygons, dictionary);
+                    pourBreak.Insert();
                 }
             }
             return;
         }
-        if (d > 0)
+        if (depth > 0)
         {
-            a.Select();
-            foreach (Part part2 in c)
+            host.Select();
+            foreach (Part part in piles)
             {
-                if (part2 != null)
+                if (part != null)
                 {
-                    List<double> o = new List<double>
+                    List<double> slopes = new List<double>
                     {
                         this.data.slopedDimensionX,
                         this.data.slopedDimensionY
                     };
-                    List<Point> list3 = BrimeViaPlugin.GetCutContour((Beam)part2, this.cutPoint, this.data.slopedPile, d, o);
-                    if (list3.Count > 0)
+                    List<Point> contour = BrimeViaPlugin.GetCutContour((Beam)part, this.cutPoint, this.data.slopedPile, depth, slopes);
+                    if (contour.Count > 0)
                     {
-                        this.DeletePourBreaks(part2, part2.GetSolid());
+                        this.DeletePourBreaks(part, part.GetSolid());
                         // The plate is extended by 0.3 beyond the pocket depth. The 0.3 offsets in
                         // GetCutContour give the same clearance around the pile.
-                        double thickness = System.Convert.ToDouble(d) + 0.3;
-                        ContourPlate part3 = BrimeViaPlugin.CreateSlopePlate(list3, thickness);
-                        if (part3 != null)
+                        double thickness = depth + BrimeViaPlugin.PlaneThickness;
+                        ContourPlate slopePlate = BrimeViaPlugin.CreateSlopePlate(contour, thickness);
+                        if (slopePlate != null)
                         {
                             BooleanPart booleanPart = new BooleanPart();
-                            booleanPart.Father = a;
-                            booleanPart.SetOperativePart(part3);
+                            booleanPart.Father = host;
+                            booleanPart.SetOperativePart(slopePlate);
                             booleanPart.Insert();
                         }
-                        part3.Delete();
+                        slopePlate.Delete();
                     }
                 }
             }
@@ -1249,64 +1240,63 @@ public class BrimeViaPlugin : ConnectionBase
     /// Select, their coordinates come back in global terms. They are deleted once the new plane is
     /// set.
     /// </summary>
-    private void SetWorkPlane(Point a, Point c, LineSegment d)
+    private void SetWorkPlane(Point projectionPoint, Point pick, LineSegment direction)
     {
-        Beam beam = new Beam(d.Point1, d.Point2);
-        beam.Profile.ProfileString = "EXM_DELETE";
-        beam.Insert();
-        Beam beam2 = new Beam(a, new Point(a.X, a.Y, a.Z + 1000.0));
-        beam2.Profile.ProfileString = "EXM_DELETE";
-        beam2.Insert();
-        Beam beam3 = new Beam(c, new Point(c.X, c.Y, c.Z + 1000.0));
-        beam3.Profile.ProfileString = "EXM_DELETE";
-        beam3.Insert();
+        Beam directionBeam = new Beam(direction.Point1, direction.Point2);
+        directionBeam.Profile.ProfileString = "EXM_DELETE";
+        directionBeam.Insert();
+        Beam projectionBeam = new Beam(projectionPoint, new Point(projectionPoint.X, projectionPoint.Y, projectionPoint.Z + 1000.0));
+        projectionBeam.Profile.ProfileString = "EXM_DELETE";
+        projectionBeam.Insert();
+        Beam pickBeam = new Beam(pick, new Point(pick.X, pick.Y, pick.Z + 1000.0));
+        pickBeam.Profile.ProfileString = "EXM_DELETE";
+        pickBeam.Insert();
         this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new Tekla.Structures.Model.TransformationPlane());
-        beam2.Select();
-        beam3.Select();
-        beam2.StartPoint.Z = 0.0;
+        projectionBeam.Select();
+        pickBeam.Select();
+        projectionBeam.StartPoint.Z = 0.0;
         if (Compare.NZ(this.TakenLevel))
         {
             // The local origin is lowered by the project level OutToPrimarLevel. Heights entered
             // by the user are then measured from that level.
-            beam2.StartPoint.Z = -this.TakenLevel;
+            projectionBeam.StartPoint.Z = -this.TakenLevel;
         }
         switch (this.data.rotation)
         {
             case 1:
-                this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new Tekla.Structures.Model.TransformationPlane(beam2.StartPoint, new Vector(0.0, 1.0, 0.0), new Vector(-1.0, 0.0, 0.0)));
+                this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new Tekla.Structures.Model.TransformationPlane(projectionBeam.StartPoint, new Vector(0.0, 1.0, 0.0), new Vector(-1.0, 0.0, 0.0)));
                 break;
             case 2:
-                this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new Tekla.Structures.Model.TransformationPlane(beam2.StartPoint, new Vector(1.0, 0.0, 0.0), new Vector(0.0, 1.0, 0.0)));
+                this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new Tekla.Structures.Model.TransformationPlane(projectionBeam.StartPoint, new Vector(1.0, 0.0, 0.0), new Vector(0.0, 1.0, 0.0)));
                 break;
             default:
                 {
-                    beam.Select();
+                    directionBeam.Select();
                     // Case 0 flattens the reference segment onto Z=0. The local X then follows the
                     // host direction horizontally, and Y is taken perpendicular to it.
-                    beam.StartPoint = Projection.PointToPlane(beam.StartPoint, new GeometricPlane(new Point(0.0, 0.0, 0.0), new Vector(1.0, 0.0, 0.0), new Vector(0.0, 1.0, 0.0)));
-                    beam.EndPoint = Projection.PointToPlane(beam.EndPoint, new GeometricPlane(new Point(0.0, 0.0, 0.0), new Vector(1.0, 0.0, 0.0), new Vector(0.0, 1.0, 0.0)));
-                    Vector vector = new Vector(beam.EndPoint - beam.StartPoint);
-                    Vector axisX = Vector.Cross(vector, new Vector(0.0, 0.0, -1.0));
-                    this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new Tekla.Structures.Model.TransformationPlane(beam2.StartPoint, vector, axisX));
+                    directionBeam.StartPoint = Projection.PointToPlane(directionBeam.StartPoint, new GeometricPlane(new Point(0.0, 0.0, 0.0), new Vector(1.0, 0.0, 0.0), new Vector(0.0, 1.0, 0.0)));
+                    directionBeam.EndPoint = Projection.PointToPlane(directionBeam.EndPoint, new GeometricPlane(new Point(0.0, 0.0, 0.0), new Vector(1.0, 0.0, 0.0), new Vector(0.0, 1.0, 0.0)));
+                    Vector axisX = new Vector(directionBeam.EndPoint - directionBeam.StartPoint);
+                    Vector axisY = Vector.Cross(axisX, new Vector(0.0, 0.0, -1.0));
+                    this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new Tekla.Structures.Model.TransformationPlane(projectionBeam.StartPoint, axisX, axisY));
                     break;
                 }
         }
-        beam.Delete();
-        beam2.Delete();
-        beam3.Delete();
+        directionBeam.Delete();
+        projectionBeam.Delete();
+        pickBeam.Delete();
     }
 
-    private void SetPourNumber(Part a)
+    private void SetPourNumber(Part pile)
     {
-        ModelObjectEnumerator pours = a.GetPours();
+        ModelObjectEnumerator pours = pile.GetPours();
         while (pours.MoveNext())
         {
             PourObject pourObject = pours.Current as PourObject;
             if (pourObject != null)
             {
-                PourObject pourObject2 = pours.Current as PourObject;
-                pourObject2.PourNumber = this.data.PourNumber.ToString();
-                pourObject2.Modify();
+                pourObject.PourNumber = this.data.PourNumber.ToString();
+                pourObject.Modify();
             }
         }
     }

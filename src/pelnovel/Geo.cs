@@ -33,11 +33,6 @@ namespace pelnovel
             return inside;
         }
 
-        public static Point GetCenterPoint3D(Point p1, Point p2)
-        {
-            return new Point((p1.X + p2.X) / 2.0, (p1.Y + p2.Y) / 2.0, (p1.Z + p2.Z) / 2.0);
-        }
-
         private static bool IsOnSegment2D(Point a, Point b, Point p)
         {
             return Compare.ZR(Distance.PointToLineSegment(new Point(p.X, p.Y), new LineSegment(new Point(a.X, a.Y), new Point(b.X, b.Y))));
