@@ -195,9 +195,7 @@ public partial class BrimeVia : PluginFormBase
     /// </summary>
     private void ApplyPrimaryTypeLayout(System.Windows.Forms.ComboBox selector, System.Windows.Forms.ComboBox primaryCombo, System.Windows.Forms.ComboBox secondaryComboA, System.Windows.Forms.ComboBox secondaryComboB, System.Windows.Forms.Button maskButton, System.Windows.Forms.TextBox detailBox, System.Windows.Forms.TextBox targetBox, System.Windows.Forms.ComboBox indexCombo, System.Windows.Forms.RichTextBox maskBox)
     {
-        int currentIndex = selector.SelectedIndex;
-
-        if (currentIndex == 0)
+        if (selector.SelectedIndex == 0)
         {
             primaryCombo.Visible = true;
             secondaryComboA.Visible = false;
@@ -333,21 +331,17 @@ public partial class BrimeVia : PluginFormBase
     /// </summary>
     private void SyncDependentEnabledState(System.Windows.Forms.ComboBox selector, System.Windows.Forms.ComboBox indexCombo, System.Windows.Forms.TextBox targetBox)
     {
-        ParserInp.TargetTypes retTarget;
+        ParserInp.TargetTypes targetType;
         // This only reads the resolver result. The resolved type itself is not used here, unlike
         // in SyncTargetTypeFromText.
-        bool boolU4 = UdaTypeResolver.GetUdaType(targetBox.Text, out retTarget);
-
-        int xInt = selector.SelectedIndex;
+        bool resolved = UdaTypeResolver.GetUdaType(targetBox.Text, out targetType);
 
         // Index 5 is the fully disabled state, and in that state neither box is touched here.
-        int selectU3 = 5;
-
-        if (xInt != selectU3)
+        if (selector.SelectedIndex != 5)
         {
             // A name the resolver recognises fixes the type, so only the text stays editable. An
             // unrecognised name lets the user choose the type from indexCombo.
-            if (boolU4 == true)
+            if (resolved)
             {
                 targetBox.Enabled = true;
                 indexCombo.Enabled = false;
@@ -420,73 +414,73 @@ public partial class BrimeVia : PluginFormBase
     private void OnFlagCheckBoxChanged(object sender, EventArgs e)
     {
 
-        CheckBox cBoxRadio = sender as CheckBox;
-        bool setBool_Tr_Fls = false;
+        CheckBox checkBox = sender as CheckBox;
+        bool isChecked = false;
 
         // Only Checked counts as on. An Indeterminate state clears the whole group, just as
         // Unchecked does.
-        if (cBoxRadio.CheckState == CheckState.Checked)
+        if (checkBox.CheckState == CheckState.Checked)
         {
-            setBool_Tr_Fls = true;
+            isChecked = true;
         }
 
-        string cBoxName = cBoxRadio.Name;
+        string cBoxName = checkBox.Name;
 
         if (cBoxName == StringTable.ayc(20350))
         {
             // Each of the eight boxes in the group is set to the same state. Setting Checked
             // raises each box's own CheckedChanged event if its state actually changes.
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet1Box1, FlagSet1Box2, FlagSet1Box3, FlagSet1Box4, FlagSet1Box5, FlagSet1Box6, FlagSet1Box7, FlagSet1Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet1Box1, FlagSet1Box2, FlagSet1Box3, FlagSet1Box4, FlagSet1Box5, FlagSet1Box6, FlagSet1Box7, FlagSet1Box8);
         }
         else if (cBoxName == StringTable.ayc(20321))
         {
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet2Box1, FlagSet2Box2, FlagSet2Box3, FlagSet2Box4, FlagSet2Box5, FlagSet2Box6, FlagSet2Box7, FlagSet2Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet2Box1, FlagSet2Box2, FlagSet2Box3, FlagSet2Box4, FlagSet2Box5, FlagSet2Box6, FlagSet2Box7, FlagSet2Box8);
         }
         else if (cBoxName == StringTable.ayc(18579))
         {
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet3Box1, FlagSet3Box2, FlagSet3Box3, FlagSet3Box4, FlagSet3Box5, FlagSet3Box6, FlagSet3Box7, FlagSet3Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet3Box1, FlagSet3Box2, FlagSet3Box3, FlagSet3Box4, FlagSet3Box5, FlagSet3Box6, FlagSet3Box7, FlagSet3Box8);
         }
         else if (cBoxName == StringTable.ayc(18565))
         {
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet4Box1, FlagSet4Box2, FlagSet4Box3, FlagSet4Box4, FlagSet4Box5, FlagSet4Box6, FlagSet4Box7, FlagSet4Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet4Box1, FlagSet4Box2, FlagSet4Box3, FlagSet4Box4, FlagSet4Box5, FlagSet4Box6, FlagSet4Box7, FlagSet4Box8);
         }
         else if (cBoxName == StringTable.ayc(18615))
         {
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet5Box1, FlagSet5Box2, FlagSet5Box3, FlagSet5Box4, FlagSet5Box5, FlagSet5Box6, FlagSet5Box7, FlagSet5Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet5Box1, FlagSet5Box2, FlagSet5Box3, FlagSet5Box4, FlagSet5Box5, FlagSet5Box6, FlagSet5Box7, FlagSet5Box8);
         }
         else if (cBoxName == StringTable.ayc(18617))
         {
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet6Box1, FlagSet6Box2, FlagSet6Box3, FlagSet6Box4, FlagSet6Box5, FlagSet6Box6, FlagSet6Box7, FlagSet6Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet6Box1, FlagSet6Box2, FlagSet6Box3, FlagSet6Box4, FlagSet6Box5, FlagSet6Box6, FlagSet6Box7, FlagSet6Box8);
         }
         else if (cBoxName == StringTable.ayc(18603))
         {
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet7Box1, FlagSet7Box2, FlagSet7Box3, FlagSet7Box4, FlagSet7Box5, FlagSet7Box6, FlagSet7Box7, FlagSet7Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet7Box1, FlagSet7Box2, FlagSet7Box3, FlagSet7Box4, FlagSet7Box5, FlagSet7Box6, FlagSet7Box7, FlagSet7Box8);
         }
         else if (cBoxName == StringTable.ayc(18653))
         {
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet8Box1, FlagSet8Box2, FlagSet8Box3, FlagSet8Box4, FlagSet8Box5, FlagSet8Box6, FlagSet8Box7, FlagSet8Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet8Box1, FlagSet8Box2, FlagSet8Box3, FlagSet8Box4, FlagSet8Box5, FlagSet8Box6, FlagSet8Box7, FlagSet8Box8);
         }
         else if (cBoxName == StringTable.ayc(18639))
         {
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet9Box1, FlagSet9Box2, FlagSet9Box3, FlagSet9Box4, FlagSet9Box5, FlagSet9Box6, FlagSet9Box7, FlagSet9Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet9Box1, FlagSet9Box2, FlagSet9Box3, FlagSet9Box4, FlagSet9Box5, FlagSet9Box6, FlagSet9Box7, FlagSet9Box8);
         }
         else if (cBoxName == StringTable.ayc(18673))
         {
-            SetAllFlagCheckBoxes(setBool_Tr_Fls, FlagSet10Box1, FlagSet10Box2, FlagSet10Box3, FlagSet10Box4, FlagSet10Box5, FlagSet10Box6, FlagSet10Box7, FlagSet10Box8);
+            SetAllFlagCheckBoxes(isChecked, FlagSet10Box1, FlagSet10Box2, FlagSet10Box3, FlagSet10Box4, FlagSet10Box5, FlagSet10Box6, FlagSet10Box7, FlagSet10Box8);
         }
 
     }
 
-    private void SetAllFlagCheckBoxes(bool setBool_Tr_Fls, CheckBox box1, CheckBox box2, CheckBox box3, CheckBox box4, CheckBox box5, CheckBox box6, CheckBox box7, CheckBox box8)
+    private void SetAllFlagCheckBoxes(bool isChecked, CheckBox box1, CheckBox box2, CheckBox box3, CheckBox box4, CheckBox box5, CheckBox box6, CheckBox box7, CheckBox box8)
     {
-        box1.Checked = setBool_Tr_Fls;
-        box2.Checked = setBool_Tr_Fls;
-        box3.Checked = setBool_Tr_Fls;
-        box4.Checked = setBool_Tr_Fls;
-        box5.Checked = setBool_Tr_Fls;
-        box6.Checked = setBool_Tr_Fls;
-        box7.Checked = setBool_Tr_Fls;
-        box8.Checked = setBool_Tr_Fls;
+        box1.Checked = isChecked;
+        box2.Checked = isChecked;
+        box3.Checked = isChecked;
+        box4.Checked = isChecked;
+        box5.Checked = isChecked;
+        box6.Checked = isChecked;
+        box7.Checked = isChecked;
+        box8.Checked = isChecked;
     }
 
     /// <summary>
@@ -494,12 +488,12 @@ public partial class BrimeVia : PluginFormBase
     /// </summary>
     private void SyncTargetTypeFromText(System.Windows.Forms.TextBox targetBox, System.Windows.Forms.ComboBox indexCombo)
     {
-        ParserInp.TargetTypes retTarget;
-        bool boolU0 = UdaTypeResolver.GetUdaType(targetBox.Text, out retTarget);
+        ParserInp.TargetTypes targetType;
+        bool resolved = UdaTypeResolver.GetUdaType(targetBox.Text, out targetType);
 
-        if (boolU0 == true)
+        if (resolved)
         {
-            int typeIndex = (int)retTarget;
+            int typeIndex = (int)targetType;
 
             // Type value 4 shares list entry 1 with another type, so it is folded onto index 1
             // before the list is selected. For example, a resolved value of 4 selects the second
