@@ -47,8 +47,7 @@ public static class ManageUDA
         // other value, including -1, passes through unchanged.
         if (index < -1000)
         {
-            index = 0;
-            return index;
+            return 0;
         }
         return index;
     }
@@ -67,8 +66,8 @@ public static class ManageUDA
         {
             // An empty entry, for example from a trailing ';', still splits into one empty key and
             // falls to the default case, so it adds nothing.
-            string[] kei = item.Split(',');
-            switch (kei[0])
+            string[] fields = item.Split(',');
+            switch (fields[0])
             {
                 case "projektName":
                     uda.SourceAttributes.Add(SourceAttributes.PROJECT_NAME);
@@ -114,7 +113,7 @@ public static class ManageUDA
                 // restored, as their text input.
                 case "projektUDA":
                     uda.SourceAttributes.Add(SourceAttributes.PROJECT_UDA);
-                    uda.TextInputs.Add(MergeSlots(kei));
+                    uda.TextInputs.Add(MergeFields(fields));
                     break;
                 case "assemblyName":
                     uda.SourceAttributes.Add(SourceAttributes.ASSEMBLY_NAME);
@@ -138,11 +137,11 @@ public static class ManageUDA
                     break;
                 case "assemblyTemplate":
                     uda.SourceAttributes.Add(SourceAttributes.ASSEMBLY_TEMPLATE);
-                    uda.TextInputs.Add(MergeSlots(kei));
+                    uda.TextInputs.Add(MergeFields(fields));
                     break;
                 case "assemblyUDA":
                     uda.SourceAttributes.Add(SourceAttributes.ASSEMBLY_UDA);
-                    uda.TextInputs.Add(MergeSlots(kei));
+                    uda.TextInputs.Add(MergeFields(fields));
                     break;
                 case "partName":
                     uda.SourceAttributes.Add(SourceAttributes.PART_NAME);
@@ -178,15 +177,15 @@ public static class ManageUDA
                     break;
                 case "partTemplate":
                     uda.SourceAttributes.Add(SourceAttributes.PART_TEMPLATE);
-                    uda.TextInputs.Add(MergeSlots(kei));
+                    uda.TextInputs.Add(MergeFields(fields));
                     break;
                 case "partUDA":
                     uda.SourceAttributes.Add(SourceAttributes.PART_UDA);
-                    uda.TextInputs.Add(MergeSlots(kei));
+                    uda.TextInputs.Add(MergeFields(fields));
                     break;
                 case "USER_INPUT":
                     uda.SourceAttributes.Add(SourceAttributes.USER_INPUT);
-                    uda.TextInputs.Add(MergeSlots(kei));
+                    uda.TextInputs.Add(MergeFields(fields));
                     break;
                 case "TOP_FOUNDATION_PILE_IN_CONCRETE":
                     uda.SourceAttributes.Add(SourceAttributes.TOP_FOUNDATION_PILE);
@@ -238,7 +237,7 @@ public static class ManageUDA
     /// the entry text. Example: ["USER_INPUT","a","b"] gives "a,b". An array with only the key
     /// gives an empty string.
     /// </summary>
-    private static string MergeSlots(string[] strings)
+    private static string MergeFields(string[] strings)
     {
         StringBuilder merged = new StringBuilder();
 
@@ -262,62 +261,62 @@ public static class ManageUDA
         // Rewrites the index fields of data in place, so everything below sees the defaulted
         // values.
         RevertAssemblyPartProject(ref data);
-        var toAdd1 = ParsePositionNumber(data.cbFrom1, data.cbPart1, data.cbAssembly1, data.cbProject1, data.sourceText1,
+        var toAdd1 = ParseSlot(data.cbFrom1, data.cbPart1, data.cbAssembly1, data.cbProject1, data.sourceText1,
                                           data.textAdvanced1, data.textAdvancedS1, data.textTarget1, data.cbType1);
         if (toAdd1 != null)
         {
             toWrite.Add(toAdd1);
         }
 
-        var toAdd2 = ParsePositionNumber(data.cbFrom2, data.cbPart2, data.cbAssembly2, data.cbProject2, data.sourceText2,
+        var toAdd2 = ParseSlot(data.cbFrom2, data.cbPart2, data.cbAssembly2, data.cbProject2, data.sourceText2,
                                               data.textAdvanced2, data.textAdvancedS2, data.textTarget2, data.cbType2);
         if (toAdd2 != null)
         {
             toWrite.Add(toAdd2);
         }
-        var toAdd3 = ParsePositionNumber(data.cbFrom3, data.cbPart3, data.cbAssembly3, data.cbProject3, data.sourceText3,
+        var toAdd3 = ParseSlot(data.cbFrom3, data.cbPart3, data.cbAssembly3, data.cbProject3, data.sourceText3,
                                               data.textAdvanced3, data.textAdvancedS3, data.textTarget3, data.cbType3);
         if (toAdd3 != null)
         {
             toWrite.Add(toAdd3);
         }
-        var toAdd4 = ParsePositionNumber(data.cbFrom4, data.cbPart4, data.cbAssembly4, data.cbProject4, data.sourceText4,
+        var toAdd4 = ParseSlot(data.cbFrom4, data.cbPart4, data.cbAssembly4, data.cbProject4, data.sourceText4,
                                               data.textAdvanced4, data.textAdvancedS4, data.textTarget4, data.cbType4);
         if (toAdd4 != null)
         {
             toWrite.Add(toAdd4);
         }
-        var toAdd5 = ParsePositionNumber(data.cbFrom5, data.cbPart5, data.cbAssembly5, data.cbProject5, data.sourceText5,
+        var toAdd5 = ParseSlot(data.cbFrom5, data.cbPart5, data.cbAssembly5, data.cbProject5, data.sourceText5,
                                               data.textAdvanced5, data.textAdvancedS5, data.textTarget5, data.cbType5);
         if (toAdd5 != null)
         {
             toWrite.Add(toAdd5);
         }
-        var toAdd6 = ParsePositionNumber(data.cbFrom6, data.cbPart6, data.cbAssembly6, data.cbProject6, data.sourceText6,
+        var toAdd6 = ParseSlot(data.cbFrom6, data.cbPart6, data.cbAssembly6, data.cbProject6, data.sourceText6,
                                               data.textAdvanced6, data.textAdvancedS6, data.textTarget6, data.cbType6);
         if (toAdd6 != null)
         {
             toWrite.Add(toAdd6);
         }
-        var toAdd7 = ParsePositionNumber(data.cbFrom7, data.cbPart7, data.cbAssembly7, data.cbProject7, data.sourceText7,
+        var toAdd7 = ParseSlot(data.cbFrom7, data.cbPart7, data.cbAssembly7, data.cbProject7, data.sourceText7,
                                               data.textAdvanced7, data.textAdvancedS7, data.textTarget7, data.cbType7);
         if (toAdd7 != null)
         {
             toWrite.Add(toAdd7);
         }
-        var toAdd8 = ParsePositionNumber(data.cbFrom8, data.cbPart8, data.cbAssembly8, data.cbProject8, data.sourceText8,
+        var toAdd8 = ParseSlot(data.cbFrom8, data.cbPart8, data.cbAssembly8, data.cbProject8, data.sourceText8,
                                               data.textAdvanced8, data.textAdvancedS8, data.textTarget8, data.cbType8);
         if (toAdd8 != null)
         {
             toWrite.Add(toAdd8);
         }
-        var toAdd9 = ParsePositionNumber(data.cbFrom9, data.cbPart9, data.cbAssembly9, data.cbProject9, data.sourceText9,
+        var toAdd9 = ParseSlot(data.cbFrom9, data.cbPart9, data.cbAssembly9, data.cbProject9, data.sourceText9,
                                               data.textAdvanced9, data.textAdvancedS9, data.textTarget9, data.cbType9);
         if (toAdd9 != null)
         {
             toWrite.Add(toAdd9);
         }
-        var toAdd10 = ParsePositionNumber(data.cbFrom10, data.cbPart10, data.cbAssembly10, data.cbProject10, data.sourceText10,
+        var toAdd10 = ParseSlot(data.cbFrom10, data.cbPart10, data.cbAssembly10, data.cbProject10, data.sourceText10,
                                               data.textAdvanced10, data.textAdvancedS10, data.textTarget10, data.cbType10);
         if (toAdd10 != null)
         {
@@ -664,7 +663,7 @@ public static class ManageUDA
     /// off (cbFrom 5) or cbFrom is outside 0 to 4. An inner index with no case leaves
     /// SourceAttribute at its default value.
     /// </summary>
-    private static UDAWriterData ParsePositionNumber(int cbFrom, int cbPart, int cbAssembly, int cbProject,
+    private static UDAWriterData ParseSlot(int cbFrom, int cbPart, int cbAssembly, int cbProject,
                                               string sourceText, string textAdvanced, string textAdvancedS, string textTarget, int cbType) 
     {
         UDAWriterData tempData = null;
@@ -672,7 +671,7 @@ public static class ManageUDA
         {
             // Both advanced text fields are joined directly, with no separator, before splitting,
             // so one entry may continue from the first field into the second.
-            string textz = textAdvanced + textAdvancedS;
+            string advancedText = textAdvanced + textAdvancedS;
             tempData = new UDAWriterData();
 
             switch (cbFrom)
@@ -781,7 +780,7 @@ public static class ManageUDA
                     break;
                 case 4: //ADVANCED
                     tempData.SourceAttribute = SourceAttributes.ADVANCED_INPUT;
-                    MakeListUDAs(textz, tempData);
+                    MakeListUDAs(advancedText, tempData);
                     break;
                 default:
                     tempData = null;
