@@ -34,7 +34,6 @@ public class FileNameForm : ApplicationFormBase
         get
         {
             StringBuilder _result = new StringBuilder();
-            _result.Clear();
             foreach (Panel _panel in this.flpMask.Controls)
             {
                 Button _mask = (Button)this.GetControl(typeof(Button), _panel.Controls);
@@ -63,7 +62,6 @@ public class FileNameForm : ApplicationFormBase
         get
         {
             StringBuilder _result = new StringBuilder();
-            _result.Clear();
             string _prefVal;
 
             foreach (Panel _panel in this.flpMask.Controls)
@@ -82,7 +80,7 @@ public class FileNameForm : ApplicationFormBase
                     _prefix.Text = _prefVal.Replace("_", "").Replace(";", "");
                 }
                 _result.AppendFormat("{0},{1};", _maskButton.Tag,
-                    _prefix == null ? "null" : _prefix.Text);
+                    _prefix == null ? FileNameForm.CTextNull : _prefix.Text);
             }
 
 
@@ -185,7 +183,7 @@ public class FileNameForm : ApplicationFormBase
         // when the host application exits.
         _modelEvents = new Tekla.Structures.Model.Events();
         _modelEvents.TeklaStructuresExit +=
-            new Tekla.Structures.Model.Events.TeklaStructuresExitDelegate(this.EventMethod);
+            new Tekla.Structures.Model.Events.TeklaStructuresExitDelegate(this.TeklaStructuresExit_CloseDialog);
         _modelEvents.Register();
     }
 
@@ -241,10 +239,7 @@ public class FileNameForm : ApplicationFormBase
 
     private void SetFormTitle()
     {
-        this.Text = string.Format(
-            "{0}",
-            localize.GetText("Form_Name1"));
-        return;
+        this.Text = localize.GetText("Form_Name1");
     }
 
     /// <summary>
@@ -273,7 +268,7 @@ public class FileNameForm : ApplicationFormBase
             this.GetLengthOfString(_btn.Text, _btn.Font, _btn.Padding.Top, 10);
 
 
-            _btn.Size = new Size(_textLength < 45 ? 47 : _textLength, 23);
+            _btn.Size = new Size(_textLength < FileNameForm.CDefaultCtrlWidth ? 47 : _textLength, 23);
         }
 
         _btn.MouseDown += new MouseEventHandler(this.Button_Clicked);
@@ -688,7 +683,7 @@ public class FileNameForm : ApplicationFormBase
     }
     #endregion
 
-    private void EventMethod()
+    private void TeklaStructuresExit_CloseDialog()
     {
         this.m_CloseDialogDelegate.Invoke();
     }
