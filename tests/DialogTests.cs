@@ -55,7 +55,7 @@ internal static class Ui
     }
 }
 
-/// <summary>Job 7: the BrimeVia dialog (rows of UDA rules, flag groups, Load, previews, Apply).</summary>
+/// <summary>The BrimeVia dialog (rows of UDA rules, flag groups, Load, previews, Apply).</summary>
 public class DialogTests
 {
     // Control letters: P primary, A secondary A, B secondary B, M mask button, X mask box, D detail, T target, I type list.
@@ -201,7 +201,7 @@ public class DialogTests
     }
 }
 
-/// <summary>Job 9: pelnovel's MessageBoxDialog.</summary>
+/// <summary>pelnovel's MessageBoxDialog.</summary>
 public class MessageBoxDialogTests
 {
     /// <summary>

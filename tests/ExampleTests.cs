@@ -5,7 +5,7 @@ using Tekla.Structures.Model;
 using Tekla.Structures.Plugins;
 using Xunit;
 
-/// <summary>Job 10: the start (README: mono example/bin/Debug/net48/BrimeVia.Example.exe), run in-process.</summary>
+/// <summary>The start (README: mono example/bin/Debug/net48/BrimeVia.Example.exe), run in-process.</summary>
 public class ExampleTests
 {
     /// <summary>OK on the example's dialog hands the values on once; the plug-in runs and the licence stand-in refuses.</summary>

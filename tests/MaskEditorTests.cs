@@ -7,7 +7,7 @@ using Tekla.Structures.Model;
 using Tekla.Structures.Plugins;
 using Xunit;
 
-/// <summary>Job 8: the mask editor (FileNameForm) and the advanced rules it makes.</summary>
+/// <summary>The mask editor (FileNameForm) and the advanced rules it makes.</summary>
 public class MaskEditorTests
 {
     private const string Rule = "partName,null;USER_INPUT,-;DOWEL_LENGTH,null";
